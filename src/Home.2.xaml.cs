@@ -5,7 +5,6 @@ using SkiaSharp.Views.Forms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static MBx380.Main;
 
 namespace MBx380
 {

@@ -1,4 +1,3 @@
-using MBx380.Dialog;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

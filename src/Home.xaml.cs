@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
-using MBx380.Resx;
 
 namespace MBx380
 {

@@ -8,6 +8,11 @@ namespace MBx380
 {
 	public partial class PRESET_MENU : ContentPage
 	{
+		/// <summary>
+		/// The newest preset menu page; the constructor sets it before the view loads.
+		/// </summary>
+		public static PRESET_MENU Current;
+
 		public void Refresh_PRESET_MENU()
 		{
 			// The language value is cast to int and used as an index into LNG_PRESET, so it must

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Text;
 using System.Resources;
 using System.Timers;
-using MBx380.Helper;
 using System.Net.NetworkInformation;
 using Xamarin.Essentials;
 using MBx380.DependencyServices;

@@ -50,6 +50,42 @@ namespace MBx380.Mask
 
         private string _Img_Btn12 = "";
 
+        /// <summary>
+        /// The selected output, 25 to 33 in the channel map.
+        /// </summary>
+        private byte stato_canale;
+
+        public string value1_Lbl { get { return _value1_Lbl; } set { _value1_Lbl = value; OnPropertyChanged(); } }
+        public string value2_Lbl { get { return _value2_Lbl; } set { _value2_Lbl = value; OnPropertyChanged(); } }
+        public string value3_Lbl { get { return _value3_Lbl; } set { _value3_Lbl = value; OnPropertyChanged(); } }
+        public string value4_Lbl { get { return _value4_Lbl; } set { _value4_Lbl = value; OnPropertyChanged(); } }
+        public string value5_Lbl { get { return _value5_Lbl; } set { _value5_Lbl = value; OnPropertyChanged(); } }
+        public string value6_Lbl { get { return _value6_Lbl; } set { _value6_Lbl = value; OnPropertyChanged(); } }
+
+        public string Img_Btn1 { get { return _Img_Btn1; } set { _Img_Btn1 = value; OnPropertyChanged(); } }
+        public string Img_Btn2 { get { return _Img_Btn2; } set { _Img_Btn2 = value; OnPropertyChanged(); } }
+        public string Img_Btn3 { get { return _Img_Btn3; } set { _Img_Btn3 = value; OnPropertyChanged(); } }
+        public string Img_Btn4 { get { return _Img_Btn4; } set { _Img_Btn4 = value; OnPropertyChanged(); } }
+        public string Img_Btn5 { get { return _Img_Btn5; } set { _Img_Btn5 = value; OnPropertyChanged(); } }
+        public string Img_Btn6 { get { return _Img_Btn6; } set { _Img_Btn6 = value; OnPropertyChanged(); } }
+        public string Img_Btn7 { get { return _Img_Btn7; } set { _Img_Btn7 = value; OnPropertyChanged(); } }
+        public string Img_Btn8 { get { return _Img_Btn8; } set { _Img_Btn8 = value; OnPropertyChanged(); } }
+        public string Img_Btn9 { get { return _Img_Btn9; } set { _Img_Btn9 = value; OnPropertyChanged(); } }
+
+        /// <summary>
+        /// Sets the page's fixed captions from the language tables.
+        /// </summary>
+        public void Refresh_Mask()
+        {
+            Toni_Lbl_txt.Text = Configurazione_language.LNG_TONI[(int)App.Current.Language];
+            Bas_Lbl_txt.Text = Configurazione_language.LNG_TONI_BASSI[(int)App.Current.Language];
+            MidBas_Lbl_txt.Text = Configurazione_language.LNG_TONI_MEDIO_BASSI[(int)App.Current.Language];
+            Mid_Lbl_txt.Text = Configurazione_language.LNG_TONI_MEDI[(int)App.Current.Language];
+            MidTre_Lbl_txt.Text = Configurazione_language.LNG_TONI_MEDIO_ALTI[(int)App.Current.Language];
+            Tre_Lbl_txt.Text = Configurazione_language.LNG_TONI_ALTI[(int)App.Current.Language];
+            Volume_Lbl_txt.Text = Configurazione_language.LNG_VOLUME[(int)App.Current.Language];
+        }
+
         public pag_VOL_GEN()
         {
             InitializeComponent();

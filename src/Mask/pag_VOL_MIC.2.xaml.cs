@@ -92,7 +92,7 @@ namespace MBx380.Mask
             Padding = new Thickness(10, 0, 10, 10);
             BackgroundColor = Color.Black;
             NavigationPage.SetHasNavigationBar(this, false);
-            SetBinding(TitleProperty, "Title");
+            this.SetBinding(TitleProperty, "Title");
 
             absoluteLayout = new AbsoluteLayout();
 

@@ -1,18 +1,120 @@
 using MBx380.Widjet;
 using System;
+using System.Text;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using MBx380.Utility;
 using System.Timers;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using Xamarin.Essentials;
 using static SkiaSharp.SKFontMetrics;
-
 namespace MBx380.Mask
 {
     public partial class pag_VOL_MIC : ContentPage
     {
+        private int stato_canale;
+        /// <summary>
+        /// First channel of the bank on buttons 1 to 8: 0 or 8.
+        /// </summary>
+        private int Mycanale;
+        private bool Enable_timer = true;
+        private SByte[] POT_NG = new SByte[12];
+        private SByte[] POT_SIGNAL = new SByte[12];
+
+        private string _value1_Lbl = "";
+        private string _value2_Lbl = "";
+        private string _value3_Lbl = "";
+        private string _value4_Lbl = "";
+        private string _Img_Btn1 = "";
+        private string _Img_Btn2 = "";
+        private string _Img_Btn3 = "";
+        private string _Img_Btn4 = "";
+        private string _Img_Btn5 = "";
+        private string _Img_Btn6 = "";
+        private string _Img_Btn7 = "";
+        private string _Img_Btn8 = "";
+        private string _Img_Btn9 = "";
+        private string _Img_Btn10 = "";
+
+        public string value1_Lbl { get { return _value1_Lbl; } set { _value1_Lbl = value; OnPropertyChanged(); } }
+        public string value2_Lbl { get { return _value2_Lbl; } set { _value2_Lbl = value; OnPropertyChanged(); } }
+        public string value3_Lbl { get { return _value3_Lbl; } set { _value3_Lbl = value; OnPropertyChanged(); } }
+        public string value4_Lbl { get { return _value4_Lbl; } set { _value4_Lbl = value; OnPropertyChanged(); } }
+        public string Img_Btn1 { get { return _Img_Btn1; } set { _Img_Btn1 = value; OnPropertyChanged(); } }
+        public string Img_Btn2 { get { return _Img_Btn2; } set { _Img_Btn2 = value; OnPropertyChanged(); } }
+        public string Img_Btn3 { get { return _Img_Btn3; } set { _Img_Btn3 = value; OnPropertyChanged(); } }
+        public string Img_Btn4 { get { return _Img_Btn4; } set { _Img_Btn4 = value; OnPropertyChanged(); } }
+        public string Img_Btn5 { get { return _Img_Btn5; } set { _Img_Btn5 = value; OnPropertyChanged(); } }
+        public string Img_Btn6 { get { return _Img_Btn6; } set { _Img_Btn6 = value; OnPropertyChanged(); } }
+        public string Img_Btn7 { get { return _Img_Btn7; } set { _Img_Btn7 = value; OnPropertyChanged(); } }
+        public string Img_Btn8 { get { return _Img_Btn8; } set { _Img_Btn8 = value; OnPropertyChanged(); } }
+        public string Img_Btn9 { get { return _Img_Btn9; } set { _Img_Btn9 = value; OnPropertyChanged(); } }
+        public string Img_Btn10 { get { return _Img_Btn10; } set { _Img_Btn10 = value; OnPropertyChanged(); } }
+
+        public pag_VOL_MIC()
+        {
+            InitializeComponent();
+            this.Title = Configurazione_lingua.titolo_app[(int)App.Current.Language];
+            this.BindingContext = this;
+            Mycanale = 0;
+            stato_canale = 0;
+            Refresh_scr();
+
+            // Every 50 ms the meter of the selected channel is read from the last display block
+            // and redrawn, as on the general-outputs page.
+            Device.StartTimer(TimeSpan.FromMilliseconds(50), () =>
+            {
+                POT_SIGNAL[0] = Utility.ETH_READ_PARAMETER((byte)stato_canale, 1, 0);
+                POT_NG[0] = Utility.ETH_READ_PARAMETER((byte)stato_canale, 0, 1);
+                vmeter1_canvas.InvalidateSurface();
+                Refresh_scr();
+                return Enable_timer;
+            });
+        }
+
+        private void vmeter1_canvas_Init_PaintSurface(object sender, SKPaintSurfaceEventArgs e)
+        {
+            SKCanvas canvas = e.Surface.Canvas;
+            canvas.Clear();
+            Vmeter vmeter = new Vmeter();
+            vmeter.Draw_vmeter(canvas, 0, 0, 0, 10, 25, e.Info.Height - 16, true);
+            canvas.Flush();
+        }
+
+        public void Refresh_scr()
+        {
+            Label[] label1 = { Lbl_PULSANTE1_1, Lbl_PULSANTE2_1, Lbl_PULSANTE3_1, Lbl_PULSANTE4_1, Lbl_PULSANTE5_1, Lbl_PULSANTE6_1, Lbl_PULSANTE7_1, Lbl_PULSANTE8_1 };
+            Label[] label2 = { Lbl_PULSANTE1_2, Lbl_PULSANTE2_2, Lbl_PULSANTE3_2, Lbl_PULSANTE4_2, Lbl_PULSANTE5_2, Lbl_PULSANTE6_2, Lbl_PULSANTE7_2, Lbl_PULSANTE8_2 };
+            var titoli = Configurazione_apparecchio.configurazione.titoli;
+            byte[][] titolo = { titoli.titolo_mic01, titoli.titolo_mic02, titoli.titolo_mic03, titoli.titolo_mic04, titoli.titolo_mic05, titoli.titolo_mic06, titoli.titolo_mic07, titoli.titolo_mic08, titoli.titolo_mic09, titoli.titolo_mic10, titoli.titolo_mic11, titoli.titolo_mic12, titoli.titolo_mic13, titoli.titolo_mic14, titoli.titolo_mic15, titoli.titolo_mic16 };
+            string[] img = new string[8];
+            for (int n = 0; n < 8; n++)
+            {
+                int canale = Mycanale + n;
+                if (canale < Configurazione_apparecchio.configurazione.info_mixer.nummic)
+                {
+                    img[n] = (stato_canale == canale) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
+                    label1[n].Text = Configurazione_language.LNG_MIC[(int)App.Current.Language] + (canale + 1).ToString();
+                    label2[n].Text = Encoding.ASCII.GetString(titolo[canale]).Replace("\0", "").Trim();
+                }
+                else
+                {
+                    img[n] = "PUL_130x75_GRAY.png";
+                    label1[n].Text = "";
+                    label2[n].Text = "";
+                }
+            }
+            Img_Btn1 = img[0]; Img_Btn2 = img[1]; Img_Btn3 = img[2]; Img_Btn4 = img[3];
+            Img_Btn5 = img[4]; Img_Btn6 = img[5]; Img_Btn7 = img[6]; Img_Btn8 = img[7];
+            // Buttons 9 and 10 show the active bank.
+            Img_Btn9 = (Mycanale == 0) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
+            Img_Btn10 = (Mycanale == 8) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
+            value1_Lbl = Configurazione_apparecchio.parametri.mixer[stato_canale].bass.ToString("00");
+            value2_Lbl = Configurazione_apparecchio.parametri.mixer[stato_canale].mid.ToString("00");
+            value3_Lbl = Configurazione_apparecchio.parametri.mixer[stato_canale].treble.ToString("00");
+            value4_Lbl = Configurazione_apparecchio.parametri.mixer[stato_canale].volume.ToString("00");
+        }
+
         /// <summary>
         /// Redraws the level meter for the first signal and noise-gate entry on every paint
         /// request, so it clears the whole surface before drawing.
