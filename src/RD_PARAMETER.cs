@@ -212,7 +212,7 @@ namespace MBx380
                 }
                 // Each write opens its own TCP connection, sends one packet and closes it; see
                 // ReceiveTCP.
-                rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "<device-password>", local_comando, local_sub_comando, (byte)local_subcanale, local_num_filtro, ref buffer, size_buffer );
+                rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", local_comando, local_sub_comando, (byte)local_subcanale, local_num_filtro, ref buffer, size_buffer );
                 // 170 (0xAA) in the first header byte marks a reply that ReceiveTCP accepted; it
                 // clears this byte on every failure.
                 if (rx_dati.broadcast.intestazione1 == 170)
@@ -250,7 +250,7 @@ namespace MBx380
                     {
                         retry--;
                     }
-                    rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "<device-password>", (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_READ_PRESET, 0x00, local_preset, 0, ref buffer, 0);
+                    rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_READ_PRESET, 0x00, local_preset, 0, ref buffer, 0);
 
                     if (rx_dati.broadcast.intestazione1 == 0xAA)
                     {
@@ -313,7 +313,7 @@ namespace MBx380
                     // For preset 0 no payload is sent, only the header with the command.
                     size_buffer = 0;
                 }
-                rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "<device-password>", (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_WRITE_PRESET, 0x00, local_preset, 0, ref buffer, size_buffer);
+                rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_WRITE_PRESET, 0x00, local_preset, 0, ref buffer, size_buffer);
                 if (rx_dati.broadcast.intestazione1 == 170)
                 {
                     ret = true;
