@@ -3,12 +3,13 @@
 #
 # Usage (as root): stubs/netns.sh CMD [ARGS...]
 # Creates, once and idempotently, the namespace mbx with lo up and a veth pair wlan0/mixer0, both
-# ends inside mbx (mixer0 up, no address), then runs CMD inside it. A broadcast to 10.77.0.255 is
+# ends inside it (mixer0 up, no address), then runs CMD inside it. MBX_NETNS=NAME uses another
+# namespace of the same make, for a run kept apart from others (the mixer's ports are per namespace). A broadcast to 10.77.0.255 is
 # looped back to the sockets of the namespace; the copy sent out of wlan0 lands on mixer0, which
 # has no address and drops it, so nothing ever leaves the namespace.
 set -euo pipefail
 
-NS=mbx
+NS="${MBX_NETNS:-mbx}"
 
 if [ "$#" -eq 0 ]; then
     echo "usage: $0 CMD [ARGS...]" >&2
@@ -16,7 +17,7 @@ if [ "$#" -eq 0 ]; then
 fi
 
 # Two starts at the same moment (the app and the mixer) must not both build the namespace.
-exec 9>/run/mbx-netns.lock
+exec 9>"/run/netns-$NS.lock"
 flock 9
 
 if [ ! -e "/run/netns/$NS" ]; then
