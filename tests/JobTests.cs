@@ -16,6 +16,9 @@ namespace MBx380.Tests
             {
                 Assert.True(session.WaitPage("Setting"));
                 Assert.Contains("title: MBx380   Rev.1.0.0.0", session.Do("show"));
+                session.Do("back");
+                Assert.True(session.WaitLine("alert: Device not present | want to exit? | Ok / Cancel"));
+                session.Do("cancel");
             }
         }
 
