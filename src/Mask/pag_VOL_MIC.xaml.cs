@@ -8,6 +8,7 @@ using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using Xamarin.Essentials;
 using static SkiaSharp.SKFontMetrics;
+
 namespace MBx380.Mask
 {
     public partial class pag_VOL_MIC : ContentPage
