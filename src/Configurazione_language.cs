@@ -46,9 +46,9 @@ namespace MBx380
         public static readonly string[] LNG_INGLESE = { "INGLESE", "ENGLISH", "ANGLAIS", "INGLÉS", "ANGIELSKI", "ENGLISCH", "INGLES", "АНГЛИЙСКИЙ", "ENGLEZA", "ENGLISH", "ANGLŲ", "ENGLISH" };
         public static readonly string[] LNG_FRANCESE = { "FRANCESE", "FRENCH", "FRANCAIS", "FRANCÉS", "FRANCUSKI", "FRANZIS.", "FRANCES", "ФРАНЦУЗСКИЙ", "FRANCEZA", "FRENCH", "PRANCŪZŲ", "FRENCH" };
         public static readonly string[] LNG_SPAGNOLO = { "SPAGNOLO", "SPANISH", "ESPAGNOL", "ESPAÑOL", "HISZPANSKI", "SPANISCH", "ESPANHOL", "ИСПАНСКИЙ", "SPANIOLA", "SPANISH", "ISPANŲ", "SPANISH" };
-        public static readonly string[] LNG_POLACCO = { "POLACCO", "POLISH", "POLONAIS", "POLACO", "POLSKI", "POLNISCH", "POLONES", "ПОРТУГАЛЬСКИЙ", "POLONEZA", "POLISH", "PORTUGALŲ", "POLISH" };
+        public static readonly string[] LNG_POLACCO = { "POLACCO", "POLISH", "POLONAIS", "POLACO", "POLSKI", "POLNISCH", "POLONES", "ПОЛЬСКИЙ", "POLONEZA", "POLISH", "LENKŲ", "POLISH" };
         public static readonly string[] LNG_TEDESCO = { "TEDESCO", "GERMAN", "ALLEMAND", "ALEMÁN", "NIEMIECKI", "DEUTSCH", "ALEMAO", "НЕМЕЦКИЙ", "GERMANA", "GERMAN", "VOKIEČIŲ", "GERMAN" };
-        public static readonly string[] LNG_PORTOGHESE = { "PORTOGHESE", "PORTUGUESE", "PORTUGAIS", "PORTUGUES", "PORTUGALSKI", "PORTUG.", "PORTUGUES", "ПОЛЬСКИЙ", "PORTUGHEZA", "PORTUGUESE", "LENKŲ", "PORTUGUESE" };
+        public static readonly string[] LNG_PORTOGHESE = { "PORTOGHESE", "PORTUGUESE", "PORTUGAIS", "PORTUGUES", "PORTUGALSKI", "PORTUG.", "PORTUGUES", "ПОРТУГАЛЬСКИЙ", "PORTUGHEZA", "PORTUGUESE", "PORTUGALŲ", "PORTUGUESE" };
         public static readonly string[] LNG_RUSSO = { "RUSSO", "RUSSIAN", "RUSSE", "RUSO", "ROSYJSKI", "RUSSISCH", "RUSSO", "РУССКИЙ", "RUSA", "RUSSIAN", "RUSŲ", "RUSSIAN" };
         public static readonly string[] LNG_RUMENO = { "RUMENO", "ROMANIAN", "ROUMAIN", "RUMENO", "RUMUŃSKI", "RUMENISCH", "RUMENO", "РУМЫНСКИЙ", "ROMANA", "ROMANIAN", "RUMUNŲ", "ROMANIAN" };
         /// <summary>
@@ -138,7 +138,7 @@ namespace MBx380
         public static readonly string[] LNG_GENERALE06 = { "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2" };
         public static readonly string[] LNG_GENERALE07 = { "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1" };
         public static readonly string[] LNG_GENERALE08 = { "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2" };
-        public static readonly string[] LNG_GENERALE09 = { "GENERALE9", "GENERAL9", "GENERALE9", "GENERAL9", "GENERALE9", "GENERALE8", "GENERALE8", "GENERALE8", "GENERALE8", "GENERAL9", "GENERALE8", "GENERALE8" };
+        public static readonly string[] LNG_GENERALE09 = { "GENERALE9", "GENERAL9", "GENERALE9", "GENERAL9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERAL9", "GENERALE9", "GENERALE9" };
 
         public static readonly string[] LNG_FILTRO2 = { "FILTRO", "FILTER", "FILTRE", "FILTRO", "FILTRO", "FILTRO", "FILTRO", "FILTRO", "FILTRO", "FILTER", "FILTRO", "FILTRO" };
 
@@ -169,8 +169,8 @@ namespace MBx380
         /// </summary>
         public static readonly string[] LNG_TITOLO_AUX01 = { "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1" };
         public static readonly string[] LNG_TITOLO_AUX02 = { "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2" };
-        public static readonly string[] LNG_TITOLO_AUX03 = { "AUX3", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1", "AUX1" };
-        public static readonly string[] LNG_TITOLO_AUX04 = { "AUX4", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2", "AUX2" };
+        public static readonly string[] LNG_TITOLO_AUX03 = { "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3", "AUX3" };
+        public static readonly string[] LNG_TITOLO_AUX04 = { "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4", "AUX4" };
         public static readonly string[] LNG_TITOLO_AUX05 = { "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5", "AUX5" };
         public static readonly string[] LNG_TITOLO_AUX06 = { "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6", "AUX6" };
         public static readonly string[] LNG_TITOLO_AUX07 = { "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7", "AUX7" };
@@ -186,7 +186,7 @@ namespace MBx380
         public static readonly string[] LNG_TITOLO_GENERALE06 = { "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2", "REC2" };
         public static readonly string[] LNG_TITOLO_GENERALE07 = { "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1", "FO1" };
         public static readonly string[] LNG_TITOLO_GENERALE08 = { "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2", "FO2" };
-        public static readonly string[] LNG_TITOLO_GENERALE09 = { "GENERALE9", "GENERAL9", "GENERAL9", "GENERAL9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERALE4", "GENERALE4", "GENERAL9", "GENERALE4", "GENERALE4" };
+        public static readonly string[] LNG_TITOLO_GENERALE09 = { "GENERALE9", "GENERAL9", "GENERAL9", "GENERAL9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERALE9", "GENERAL9", "GENERALE9", "GENERALE9" };
 
         /// <summary>
         /// One title array per preset number, from 1 to 48, each identical across slots. A preset
@@ -292,11 +292,7 @@ namespace MBx380
         public static readonly string[] LNG_TONI_BASSI = { "TONI BASSI", "BASS", "TONS GRAVES", "TONOS BAJOS", "TONI BASSI", "TONI BASSI", "TONI BASSI", "TONI BASSI", "TONI BASSI", "BASS", "TONI BASSI", "TONI BASSI" };
 
         public static readonly string[] LNG_BLOCCO_OFF = { "BLOCCO OFF", "LOCKED OFF", "VERR. OFF", "BLOQUEO OFF", "BLOCCO OFF", "BLOCCO OFF", "BLOCCO OFF", "BLOCCO OFF", "BLOCCO OFF", "LOCKED OFF", "BLOCCO OFF", "BLOCCO OFF" };
-        /// <summary>
-        /// Slot 9 differs from slot 1 here even though both slots are labelled INGLESE in
-        /// LNG_LINGUA.
-        /// </summary>
-        public static readonly string[] LNG_BLOCCO_KEYPAD = { "BLOCCO KEYPAD", "LOCKED KEYPAD", "VERR. CLAVIER", "BLOQUEO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCOLOCKED", "BLOCCO KEYPAD", "BLOCCO KEYPAD" };
+        public static readonly string[] LNG_BLOCCO_KEYPAD = { "BLOCCO KEYPAD", "LOCKED KEYPAD", "VERR. CLAVIER", "BLOQUEO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD", "LOCKED KEYPAD", "BLOCCO KEYPAD", "BLOCCO KEYPAD" };
         public static readonly string[] LNG_BLOCCO_ALL = { "BLOCCO ALL", "LOCKED ALL", "VERR. TOUT", "BLOQUEO ALL", "BLOCCO ALL", "BLOCCO ALL", "BLOCCO ALL", "BLOCCO ALL", "BLOCCO ALL", "LOCKED ALL", "BLOCCO ALL", "BLOCCO ALL" };
 
         public static readonly string[] LNG_RECORD = { "RECORD", "RECORD", "ENREGISTRER", "RECORD", "RECORD", "RECORD", "RECORD", "RECORD", "RECORD", "RECORD", "RECORD", "RECORD" };

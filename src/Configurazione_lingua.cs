@@ -86,7 +86,7 @@ namespace MBx380
         public static readonly string[] LNG_VOL_ORG_m =          { "VOL ORG-" ,  "VOL ORG-", "VOL ORG-", "VOL ORG-",  "VOL ORG-", "VOL ORG-", "VOL ORG-", "VOL ORG-",  "VOL ORG-", "VOL ORG-"  };
         public static readonly string[] LNG_VOL_CAN_p =          { "VOL CAN+" ,           "VOL CAN+", "VOL CAN+", "VOL CAN+",  "VOL CAN+", "VOL CAN+", "VOL CAN+", "VOL CAN+",  "VOL CAN+", "VOL CAN+"  };
         public static readonly string[] LNG_VOL_CAN_m =          { "VOL CAN-" ,  "VOL CAN-", "VOL CAN-", "VOL CAN-",  "VOL CAN-", "VOL CAN-", "VOL CAN-", "VOL CAN-",  "VOL CAN-", "VOL CAN-"  };
-        public static readonly string[] LNG_VEL_p =              { "TEMPO+" ,                "TEMPO+", "TEMPO+", "TEMPO+",  "TEMPO+", "TEMPO+", "TEMPO+", "TEMPO+",  "TEMPO+", "VETEMPOL+"  };
+        public static readonly string[] LNG_VEL_p =              { "TEMPO+" ,                "TEMPO+", "TEMPO+", "TEMPO+",  "TEMPO+", "TEMPO+", "TEMPO+", "TEMPO+",  "TEMPO+", "TEMPO+"  };
         public static readonly string[] LNG_VEL_m =              { "TEMPO-" ,  "TEMPO-", "TEMPO-", "TEMPO-",  "TEMPO-", "TEMPO-", "TEMPO-", "TEMPO-",  "TEMPO-", "TEMPO-"  };
         public static readonly string[] LNG_TRA_p =              { "TRA+" ,          "TRA+", "TRA+", "TRA+",  "TRA+", "TRA+", "TRA+", "TRA+",  "TRA+", "TRA+"  };
         public static readonly string[] LNG_TRA_m =              { "TRA-" ,  "TRA-", "TRA-", "TRA-",  "TRA-", "TRA-", "TRA-", "TRA-",  "TRA-", "TRA-"  };
@@ -125,8 +125,9 @@ namespace MBx380
                 case "ru":result = 7; break;
                 case "ro":result = 8; break;
                 case "en2":result = 9; break;
-                case "lt": result = 10; break;
-                case "nl": result = 11; break;
+                // Lithuanian has no column here and takes the English one; Dutch is the last column.
+                case "lt": result = 1; break;
+                case "nl": result = 9; break;
                 default:result = 1; break;
             }
             return result;

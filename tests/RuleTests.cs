@@ -121,6 +121,9 @@ namespace MBx380.Tests
             Assert.Equal(2, Configurazione_lingua.Indice_lingua("fr"));
             Assert.Equal(1, Configurazione_lingua.Indice_lingua("it-IT"));
             Assert.Equal(1, Configurazione_lingua.Indice_lingua(null));
+            // Every code gives a column the ten-column tables have: Dutch its own, Lithuanian English.
+            Assert.Equal("Annuleren", Configurazione_lingua.key_annulla[Configurazione_lingua.Indice_lingua("nl")]);
+            Assert.Equal("Cancel", Configurazione_lingua.key_annulla[Configurazione_lingua.Indice_lingua("lt")]);
         }
 
         [Fact]
