@@ -474,7 +474,7 @@ namespace MBx380
             {
                 rgb_colori1 = new byte[3];
                 rgb_colori2 = new byte[3];
-                free = new byte[13];
+                free = new byte[12];
             }
         }
 

@@ -90,6 +90,7 @@ namespace MBx380
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                AsyncDisconnectTCP();
                 ret = -1;
             }
 
@@ -157,7 +158,7 @@ namespace MBx380
                     broadcast.size = (UInt16)(Marshal.SizeOf(broadcast) + size_buffertx);
 
                     IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(broadcast));
-                    Marshal.StructureToPtr(broadcast, ptr, true);
+                    Marshal.StructureToPtr(broadcast, ptr, false);
                     Marshal.Copy(ptr, txData, 0, Marshal.SizeOf(broadcast));
                     Marshal.FreeHGlobal(ptr);
 
@@ -268,6 +269,8 @@ namespace MBx380
             {
                 Console.WriteLine(e.Message);
                 response = "";
+                AsyncDisconnectTCP();
+                { broadcast_rx.broadcast.intestazione1 = 0x00; broadcast_rx.broadcast.intestazione2 = 0x00; }
             }
 
             return broadcast_rx;
@@ -375,17 +378,18 @@ namespace MBx380
             catch
             {
                 SearchDevice = -1;
+                ret_funcion = -1;
                 Console.WriteLine("Errore 1 ");
             }
             finally
             {
                 Console.WriteLine(".... FINE Load_information ....");
-                // Runs after the catch as well, so an exception still ends with SearchDevice set
-                // to 1; only a return value of exactly 1 sets it back to -1.
+                // Runs after the catch as well; any non-zero result below sets SearchDevice back
+                // to -1.
                 SearchDevice = 1;
             }
 
-            if (ret_funcion == 1)
+            if (ret_funcion != 0)
             {
                 SearchDevice = -1;
             }

@@ -201,9 +201,10 @@ namespace MBx380
             broadcast.Initialize();
             for (int i = 0; i < 255; i++) broadcast[i].Initialize();
 
+            UdpClient client_udp = null;
             try
             {
-                UdpClient client_udp = new UdpClient(UDP_PORT_RECEIVE);
+                client_udp = new UdpClient(UDP_PORT_RECEIVE);
                 client_udp.EnableBroadcast = true;
                 EndPoint epFrom = new IPEndPoint(System.Net.IPAddress.Parse(AddressBroadcast.ToString()), LOCAL_HOST_PORT);
                 client_udp.Client.BeginReceiveFrom(state.buffer, 0, bufSize, 0, ref epFrom, recv = (ar) =>
@@ -226,7 +227,7 @@ namespace MBx380
                     {
                         received_message.broadcast = Utility.ByteArrayToStructure<BROADCAST>(state.buffer);
 
-                        received_message.buffer = state.buffer;
+                        received_message.buffer = (byte[])state.buffer.Clone();
                         received_message.buffer_lenght = (UInt16)bytesReceived;
 
                         string[] ip_port;
@@ -249,11 +250,12 @@ namespace MBx380
                     client_udp.Client.BeginReceiveFrom(so.buffer, 0, bufSize, 0, ref epFrom, recv, so);
                 }, state);
             }
-            catch { }
+            catch { if (client_udp != null) client_udp.Close(); }
             // canale PC
+            UdpClient client_udpPC = null;
             try
             {
-                UdpClient client_udpPC = new UdpClient(UDP_PORT_RECEIVE_PC);
+                client_udpPC = new UdpClient(UDP_PORT_RECEIVE_PC);
                 client_udpPC.EnableBroadcast = true;
                 EndPoint epFrom = new IPEndPoint(System.Net.IPAddress.Parse(AddressBroadcast.ToString()), LOCAL_HOST_PORT_PC);
                 client_udpPC.Client.BeginReceiveFrom(statePC.buffer, 0, bufSize, 0, ref epFrom, recvPC = (ar) =>
@@ -294,7 +296,7 @@ namespace MBx380
                     client_udpPC.Client.BeginReceiveFrom(so.buffer, 0, bufSize, 0, ref epFrom, recvPC, so);
                 }, statePC);
             }
-            catch { }
+            catch { if (client_udpPC != null) client_udpPC.Close(); }
             return address_broadcast;
         }
         public void AsyncSendMessageUDP(string comando, string Ipaddress, byte[] toSend)
@@ -360,7 +362,11 @@ namespace MBx380
                 tmp[broadcast.size + 1] = (Byte)(crc & 0xFF); 
 
             }
-            catch { }
+            catch (Exception er)
+            {
+                Console.WriteLine(er.Message);
+                tmp = null;
+            }
             return tmp;
         }
         public void search_dispositivi(string mac_address, string serie)
@@ -405,7 +411,7 @@ namespace MBx380
                 broadcast_tx.size = (UInt16)(Marshal.SizeOf(broadcast_tx) + size_buffertx);
 
                 IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(broadcast_tx));
-                Marshal.StructureToPtr(broadcast_tx, ptr, true);
+                Marshal.StructureToPtr(broadcast_tx, ptr, false);
                 Marshal.Copy(ptr, tx_bytes, 0, Marshal.SizeOf(broadcast_tx));
                 Marshal.FreeHGlobal(ptr);
 

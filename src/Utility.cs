@@ -39,7 +39,7 @@ namespace MBx380
             try
             {
                 ptr = Marshal.AllocHGlobal(size);
-                Marshal.StructureToPtr(obj, ptr, true);
+                Marshal.StructureToPtr(obj, ptr, false);
                 Marshal.Copy(ptr, ret, 0, size);
             }
             finally

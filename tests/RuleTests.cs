@@ -34,6 +34,13 @@ namespace MBx380.Tests
                     Assert.Equal(accepted, session.Wait(() => App.Current.message_number == 1, 1000));
                 }
                 Assert.Equal("0011223344AA", Encoding.ASCII.GetString(App.Current.message[0].broadcast.mac).TrimEnd('\0'));
+
+                // A second mixer's answer is stored beside the first and leaves the first one's bytes.
+                mine.mac = "0011223344BB";
+                using (var sender = new UdpClient())
+                    sender.Send(App.Current.udp.BroadcastTObyte(mine), packet.Length, new IPEndPoint(IPAddress.Loopback, 6853));
+                Assert.True(session.Wait(() => App.Current.message_number == 2, 1000));
+                Assert.Equal(packet, App.Current.message[0].buffer.Take(packet.Length));
             }
         }
 
@@ -60,6 +67,9 @@ namespace MBx380.Tests
                 Assert.Equal(0, Ask(() => FakeMixerTcp.Frame(0xAA, (byte)(comando + 1), new byte[3])).broadcast.intestazione1);
                 Assert.Equal(0, Ask(() => FakeMixerTcp.Frame(0x55, comando, new byte[3])).broadcast.intestazione1);
                 Assert.Equal(0, Ask(null).broadcast.intestazione1);
+                // A password longer than its 8-byte field throws after the connect.
+                using (new FakeMixerTcp(() => FakeMixerTcp.Frame(0xAA, comando, new byte[3])))
+                    Assert.Equal(0, App.Current.tcp.ReceiveTCP("127.0.0.1", "123456789", comando, 0, 0, 0, ref none, 0).broadcast.intestazione1);
             }
         }
 
@@ -85,6 +95,12 @@ namespace MBx380.Tests
                         Assert.NotEqual(0, read());
                         Assert.Equal(3, fake.Connections);
                     }
+                // A failed read ends the start's search as a failure, not as a device found.
+                using (new FakeMixerTcp(() => FakeMixerTcp.Frame(0x55, 0, new byte[0])))
+                {
+                    Assert.NotEqual(0, App.Current.tcp.Load_information("127.0.0.1", true));
+                    Assert.Equal((int)UDP_READ.NO_OK, App.Current.tcp.SearchDevice);
+                }
             }
         }
 
