@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Threading.Tasks;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using Xamarin.Essentials;
@@ -206,8 +207,8 @@ namespace MBx380
         void Async_ReadWrite()
         {
             // The flag is cleared before the work starts, so each request loads the preset only
-            // once.
-            if (Main_private.flag.comando_preset_load)
+            // once. A request made while a read still runs (meters off) waits for it to end.
+            if (Main_private.flag.comando_preset_load && App.Current.Read_Vmeter)
             {
                 Main_private.flag.comando_preset_load = false;
 
@@ -220,13 +221,14 @@ namespace MBx380
                 // Starts the overlay's timeout counter at 20.
                 timeout_attendere_prego_attivazione = 20;
 
-                // The whole sequence runs on the UI thread in this order. The overlay is
-                // invalidated so it gets drawn, then the preset is read, then the overlay flag is
-                // cleared, and only then are the meters re-enabled and the screen refreshed.
-                MainThread.BeginInvokeOnMainThread(() => {
+                // The sequence runs in this order. The overlay is invalidated so it gets drawn,
+                // then the preset is read on a worker thread while the screen stays live, then,
+                // back on the UI thread, the overlay flag is cleared, and only then are the meters
+                // re-enabled and the screen refreshed.
+                MainThread.BeginInvokeOnMainThread(async () => {
                     //ATTENDERE PREGO ************************************************************************************************************
                     Attendere_prego_canvas.InvalidateSurface();   
-                    RD_PARAMETER.Read_preset(Main_private.Connect_to_device, App.Current.Write_Stato_preset);        
+                    await Task.Run(() => RD_PARAMETER.Read_preset(Main_private.Connect_to_device, App.Current.Write_Stato_preset));        
                     attendere_prego_attivazione = false;
                     //ATTENDERE PREGO ************************************************************************************************************
                     App.Current.Read_Vmeter = true;   

@@ -83,7 +83,7 @@ namespace MBx380
                 vmeter7_Box.IsVisible = false;
                 vmeter7_Lbl_txt.IsVisible = false;
                 vmeter7_Lbl.IsVisible = false;
-                vmeter7_Lbl.Text = "";
+                vmeter7_Lbl_txt.Text = "";
                 vmeter7_canvas.IsVisible = false;
 
 			    vmeter8_canvas_Init.IsVisible = false;

@@ -13,6 +13,12 @@ namespace MBx380
 		/// </summary>
 		public static PRESET_MENU Current;
 
+		// The refresh runs while Enable_timer is set; the tick is kept to start it again, and
+		// Timer_running tells whether it still runs.
+		private bool Enable_timer = true;
+		private Func<bool> Timer_tick;
+		private bool Timer_running = true;
+
 		public void Refresh_PRESET_MENU()
 		{
 			// The language value is cast to int and used as an index into LNG_PRESET, so it must
@@ -235,17 +241,16 @@ namespace MBx380
 			Btn_ESC.FontSize *= App.Current.DeviceScreenFactory;
 
 
-			// The callback returns true, so the timer repeats for the life of the process, even
-			// after this page is popped. Each time this constructor runs, one more timer is
-			// started. At 50 ms this refresh runs 20 times a second per timer and rebuilds all 35
-			// rows each time. Device.StartTimer runs the callback on the UI thread, so changing
-			// labels here needs no dispatch.
-			Device.StartTimer(TimeSpan.FromMilliseconds(50), () =>
+			// The timer repeats while the page is shown and stops at the tick after OnDisappearing,
+			// so a popped page stops refreshing. At 50 ms this refresh runs 20 times a second and
+			// rebuilds all 35 rows each time. Device.StartTimer runs the callback on the UI
+			// thread, so changing labels here needs no dispatch.
+			Device.StartTimer(TimeSpan.FromMilliseconds(50), Timer_tick = () =>
 			{
 				// Polling is the only way this page picks up changes to the active preset, the
 				// enable bits or the titles. Nothing here reacts to change events.
 				Refresh_PRESET_MENU();
-				return (true);
+				return (Timer_running = Enable_timer);
 			});
 			// This first call fills the labels at once. Without it the rows would show their XAML
 			// defaults until the first tick, 50 ms later.
@@ -258,8 +263,8 @@ namespace MBx380
 		/// </summary>
 		async void Btn_click_ESC(object sender, EventArgs e)
 		{
-			// Passing false closes the modal page without an animation. The refresh timer keeps
-			// running afterwards, because its callback never returns false.
+			// Passing false closes the modal page without an animation. OnDisappearing then stops
+			// the refresh timer.
 			await Navigation.PopModalAsync(false);
 		}
 
@@ -328,6 +333,25 @@ namespace MBx380
 			App.Current.Write_Stato_preset = 8;
 			Main_private.flag.comando_preset_load = true;
 			await Navigation.PopModalAsync(false);
+		}
+
+		protected override void OnAppearing()
+		{
+			base.OnAppearing();
+			// The refresh runs while the page is shown; a timer that ended while hidden restarts.
+			Enable_timer = true;
+			if (!Timer_running)
+			{
+				Timer_running = true;
+				Device.StartTimer(TimeSpan.FromMilliseconds(50), Timer_tick);
+			}
+		}
+
+		protected override void OnDisappearing()
+		{
+			base.OnDisappearing();
+			// Stops the refresh timer when the page is closed or hidden.
+			Enable_timer = false;
 		}
 
 	}

@@ -22,6 +22,15 @@ namespace MBx380
 
         private int refresh_device_udp = 0;
 
+        // The list timer runs while the page is shown; the tick is kept to start it again, and
+        // Timer_running tells whether it still runs.
+        private bool Enable_timer = true;
+        private Func<bool> Timer_tick;
+        private bool Timer_running = true;
+
+        // Clears the flag of the last search's timer, so a new search ends the old one.
+        private Action stop_previous_search;
+
         public List<ItemDispositivi> Items = new List<ItemDispositivi>();
 
         private async void Timer()
@@ -102,7 +111,7 @@ namespace MBx380
             this.Btn_cancel_pin.Text = Configurazione_lingua.key_annulla[(int)App.Current.Language];
             Btn_cancel_pin.FontSize = Btn_cancel_pin.FontSize * App.Current.DeviceScreenFactory;
 
-            lv.RowHeight = lv.RowHeight * (int)App.Current.DeviceScreenFactory;
+            lv.RowHeight = (int)(lv.RowHeight * App.Current.DeviceScreenFactory);
 
             this.btn_Cerca.Text = Configurazione_lingua.search_dispositivi[(int)App.Current.Language];
             btn_Cerca.FontSize = btn_Cerca.FontSize * App.Current.DeviceScreenFactory;
@@ -112,7 +121,7 @@ namespace MBx380
 
 
 
-            Device.StartTimer(TimeSpan.FromMilliseconds(100), () => {
+            Device.StartTimer(TimeSpan.FromMilliseconds(100), Timer_tick = () => {
 
                 if (refresh_device_udp > 0)
                     refresh_device_udp--;
@@ -123,7 +132,7 @@ namespace MBx380
                    
                     }
 
-                    return true;
+                    return Timer_running = Enable_timer;
              });
             if (Device.RuntimePlatform == Device.iOS)
             {
@@ -192,8 +201,8 @@ namespace MBx380
 
                     Navigation.InsertPageBefore(new Home(), this);
 
-                    var val = DisplayAlert(Configurazione_lingua.dispositivo_riuscito[(int)App.Current.Language], Configurazione_lingua.dispositivo_associato[(int)App.Current.Language], Configurazione_lingua.key_ok[(int)App.Current.Language]);
-                    Console.WriteLine("Dispositivo Accoppiato {0}", val);
+                    await DisplayAlert(Configurazione_lingua.dispositivo_riuscito[(int)App.Current.Language], Configurazione_lingua.dispositivo_associato[(int)App.Current.Language], Configurazione_lingua.key_ok[(int)App.Current.Language]);
+                    Console.WriteLine("Dispositivo Accoppiato {0}", Main_private.Client_macAddress);
                     await Navigation.PopAsync();
                     
                 }
@@ -294,6 +303,8 @@ namespace MBx380
             Main_private.Dispositivo_trovato = false;
             Udp.Current.search_dispositivi("", "AUDIO");
 
+            stop_previous_search?.Invoke();
+            stop_previous_search = () => fine_timer = false;
             MessagingCenter.Unsubscribe<Udp, App.RxMessage>(this, "READ_VERSIONE_udp");
             MessagingCenter.Subscribe<Udp, App.RxMessage>(this, "READ_VERSIONE_udp", (obj, received) =>
             {
@@ -446,11 +457,20 @@ namespace MBx380
         {
             App.Current.Read_Vmeter = false;
             base.OnAppearing();
+            // The list timer runs while the page is shown; one that ended while hidden restarts.
+            Enable_timer = true;
+            if (!Timer_running)
+            {
+                Timer_running = true;
+                Device.StartTimer(TimeSpan.FromMilliseconds(100), Timer_tick);
+            }
         }
 
         protected override void OnDisappearing()
         {
             App.Current.Read_Vmeter = true;
+            // Stops the list timer when the page is closed or hidden.
+            Enable_timer = false;
             base.OnDisappearing();
         }
 

@@ -36,11 +36,10 @@ namespace MBx380
                 this.numero_trasmissioni = 5;
                 App.Current.CountLoading = 0;
                 Udp.Current.search_dispositivi(Main_private.Client_macAddress, "");
-                // The handler unsubscribes itself first, so only the first READ_VERSIONE_udp reply
-                // is handled even if several devices answer.
+                // The handler unsubscribes itself on the first READ_VERSIONE_udp reply that carries
+                // a MAC, so later devices are ignored and replies with blank MACs leave it listening.
                 MessagingCenter.Subscribe<Udp, App.RxMessage>(this, "READ_VERSIONE_udp", (obj, received) =>
                 {
-                    MessagingCenter.Unsubscribe<Udp, App.RxMessage>(this, "READ_VERSIONE_udp");
                     try
                     {
                         App.Current.CountLoading++;
@@ -53,6 +52,7 @@ namespace MBx380
                             my_macAddress = Encoding.ASCII.GetString(App.Current.message[count].broadcast.mac).Replace(Convert.ToChar(0), Convert.ToChar(32)).Trim();
                             if (my_macAddress != "")
                             {
+                                MessagingCenter.Unsubscribe<Udp, App.RxMessage>(this, "READ_VERSIONE_udp");
                                 this.numero_trasmissioni = 0;
                                 Main_private.Type_device = Encoding.ASCII.GetString(App.Current.message[count].broadcast.code).Replace(Convert.ToChar(0), Convert.ToChar(32)).Trim();
                                 Main_private.Client_descrizione = Encoding.ASCII.GetString(App.Current.message[count].broadcast.description).Replace(Convert.ToChar(0), Convert.ToChar(32)).Trim();

@@ -1,4 +1,10 @@
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms;
 using Xunit;
 
 namespace MBx380.Tests
@@ -90,6 +96,25 @@ namespace MBx380.Tests
         }
 
         [Fact]
+        public void Start_keeps_listening_after_a_reply_with_a_blank_MAC()
+        {
+            using (var session = new AppSession("0011223344AA"))
+            {
+                // The first reply carries a blank MAC; the mixer, up only after it, answers a retry.
+                var blank = new Udp.MYBROADCAST { sim_uid = "", description = "", code = "", version = "", mac = "", addressIP = "", comando = "READ_VERSIONE OK" };
+                byte[] packet = App.Current.udp.BroadcastTObyte(blank);
+                using (var sender = new UdpClient())
+                    sender.Send(packet, packet.Length, new IPEndPoint(IPAddress.Loopback, 6853));
+                Assert.True(session.Wait(() => App.Current.CountLoading == 1, 1000));
+                using (new MixerProcess())
+                {
+                    Assert.True(session.WaitPage("Home", 15000));
+                    Assert.True(Main_private.Connect_to_device);
+                }
+            }
+        }
+
+        [Fact]
         public void Home_follows_the_meters_loads_a_preset_and_sets_a_volume()
         {
             using (var mixer = new MixerProcess())
@@ -108,6 +133,19 @@ namespace MBx380.Tests
                 session.Do("tap vmeter11_Btn_p");
                 Assert.True(mixer.WaitLine("ch 18 -> volume 69"));
                 Assert.True(session.WaitShown("vmeter11_Lbl: Label \"69\""));
+
+                // A mixer slow to answer a preset read: the screen still answers, overlay up.
+                mixer.Dispose();
+                using (var reply = new ManualResetEventSlim())
+                using (var slow = new FakeMixerTcp(() => { reply.Wait(5000); return new byte[0]; }))
+                {
+                    session.Do("tap Btn_Preset1");
+                    Assert.True(SpinWait.SpinUntil(() => slow.Connections == 1, 2000));
+                    var shown = Task.Run(() => session.Do("show"));
+                    Assert.True(shown.Wait(1000), "the screen froze during the preset read");
+                    Assert.Contains("Attendere_prego_canvas", shown.Result);
+                    reply.Set();
+                }
             }
         }
 
@@ -125,8 +163,15 @@ namespace MBx380.Tests
                 Assert.Contains("myBox08: BoxView #FF808080", shown);      // enabled: grey
                 Assert.Contains("Lbl_Preset08_2: Label \"PRESET 8\"", shown);
 
+                var menu = session.Screen.TopPage;
                 session.Do("tap Btn_ESC");
                 Assert.True(session.WaitPage("Home"));
+                // Closed, the menu no longer refreshes: a new title does not reach it.
+                session.Do("show");
+                Thread.Sleep(100);
+                Encoding.ASCII.GetBytes("CHANGED!").CopyTo(Configurazione_apparecchio.configurazione.titoli.titolo_preset09, 0);
+                Thread.Sleep(300);
+                Assert.Equal("PRESET 9", session.Ui.Invoke(() => menu.FindByName<Label>("Lbl_Preset09_2").Text));
 
                 session.Do("tap Btn_Preset6");
                 Assert.True(session.WaitPage("PRESET_MENU"));
@@ -174,8 +219,10 @@ namespace MBx380.Tests
                 session.Do("tap Bas_Btn_p");
                 Assert.True(mixer.WaitLine("ch 24 -> bass 11"));
 
+                var aux = session.Screen.TopPage;
                 session.Do("tap Btn_PULSANTE12");
                 Assert.True(session.WaitPage("Home"));
+                Assert.Equal(0, RefreshesAfterClose(session, aux));
             }
         }
 
@@ -197,9 +244,22 @@ namespace MBx380.Tests
                 session.Do("tap Btn_PULSANTE2");
                 Assert.DoesNotContain("Vol_Btn_p", session.Do("show"));
 
+                var gen = session.Screen.TopPage;
                 session.Do("tap Btn_PULSANTE12");
                 Assert.True(session.WaitPage("Home"));
+                Assert.Equal(0, RefreshesAfterClose(session, gen));
             }
+        }
+
+        /// <summary>How often a page just closed still refreshes its values in 300 ms.</summary>
+        static int RefreshesAfterClose(AppSession session, Page page)
+        {
+            session.Do("show");      // the screen sees the page go
+            Thread.Sleep(100);       // a tick already due may still run
+            int count = 0;
+            session.Ui.Invoke(() => page.PropertyChanged += (s, e) => count++);
+            Thread.Sleep(300);
+            return count;
         }
 
         [Fact]

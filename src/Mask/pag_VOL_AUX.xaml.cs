@@ -95,6 +95,9 @@ namespace MBx380.Mask
         private Button Btn_PULSANTE12;
 
         private bool Enable_timer = true;
+        // The meter tick, kept to start it again, and whether it still runs.
+        private Func<bool> Timer_tick;
+        private bool Timer_running = true;
         private SByte[] POT_NG = new SByte[12];
         private SByte[] POT_SIGNAL = new SByte[12];
 
@@ -135,14 +138,14 @@ namespace MBx380.Mask
             Refresh_scr();
 
             // Every 50 ms the meter of the selected channel is read from the last display block
-            // and redrawn, as on the general-outputs page.
-            Device.StartTimer(TimeSpan.FromMilliseconds(50), () =>
+            // and redrawn, as on the general-outputs page, while the page is shown.
+            Device.StartTimer(TimeSpan.FromMilliseconds(50), Timer_tick = () =>
             {
                 POT_SIGNAL[0] = Utility.ETH_READ_PARAMETER((byte)stato_canale, 1, 0);
                 POT_NG[0] = Utility.ETH_READ_PARAMETER((byte)stato_canale, 0, 1);
                 vmeter1_canvas.InvalidateSurface();
                 Refresh_scr();
-                return Enable_timer;
+                return Timer_running = Enable_timer;
             });
         }
 
@@ -440,6 +443,25 @@ namespace MBx380.Mask
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // The meter timer runs while the page is shown; one that ended while hidden restarts.
+            Enable_timer = true;
+            if (!Timer_running)
+            {
+                Timer_running = true;
+                Device.StartTimer(TimeSpan.FromMilliseconds(50), Timer_tick);
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            // Stops the meter timer when the page is closed or hidden.
+            Enable_timer = false;
         }
     }
 }

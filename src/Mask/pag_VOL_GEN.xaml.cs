@@ -8,6 +8,9 @@ namespace MBx380.Mask
     public partial class pag_VOL_GEN : ContentPage
     {
         private bool Enable_timer = true;
+        // The meter tick, kept to start it again, and whether it still runs.
+        private Func<bool> Timer_tick;
+        private bool Timer_running = true;
 
         private SByte[] POT_NG = new SByte[12];
         private SByte[] POT_SIGNAL = new SByte[12];
@@ -137,9 +140,9 @@ namespace MBx380.Mask
             // This timer is polled every 50 ms on the UI thread. Each tick reads the signal and NG
             // levels of the selected channel and redraws the meter. It also calls Refresh_scr, so
             // the button states and tone values follow the shared parameters even when another
-            // page changes them. The timer stops only when Enable_timer is false at the end of a
-            // tick.
-            Device.StartTimer(TimeSpan.FromMilliseconds(50), () =>
+            // page changes them. The timer stops when Enable_timer is false at the end of a tick,
+            // which OnDisappearing sets; OnAppearing starts it again.
+            Device.StartTimer(TimeSpan.FromMilliseconds(50), Timer_tick = () =>
             {
                 // Only element 0 of POT_SIGNAL and POT_NG is ever written or read on this page.
                 // The page has a single meter, and it always shows stato_canale.
@@ -149,7 +152,7 @@ namespace MBx380.Mask
                 vmeter1_canvas.InvalidateSurface();
                 Refresh_scr();
 
-                return Enable_timer;
+                return Timer_running = Enable_timer;
             });
         }
 
@@ -447,8 +450,7 @@ namespace MBx380.Mask
         }
 
         /// <summary>
-        /// Closes the page, which was pushed modally. Enable_timer is not cleared here, so the
-        /// timer keeps running.
+        /// Closes the page, which was pushed modally. OnDisappearing then stops the timer.
         /// </summary>
         private async void Btn_PULSANTE12_Clicked(object sender, EventArgs e)
         {
@@ -621,6 +623,25 @@ namespace MBx380.Mask
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // The meter timer runs while the page is shown; one that ended while hidden restarts.
+            Enable_timer = true;
+            if (!Timer_running)
+            {
+                Timer_running = true;
+                Device.StartTimer(TimeSpan.FromMilliseconds(50), Timer_tick);
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            // Stops the meter timer when the page is closed or hidden.
+            Enable_timer = false;
         }
     }
 }

@@ -37,6 +37,7 @@ namespace MBx380.Widjet
                     IsAntialias = false
                 };
                 canvas.DrawRect(x, y, w,h , borderSkia);
+                borderSkia.Dispose();
                 
                 ypos = y + d / 2 + giochi;
                 using (SKPaint picSkiaText = new SKPaint())
@@ -163,6 +164,9 @@ namespace MBx380.Widjet
                 ypos = ypos + d + giochi;
                 // The bottom segment is drawn at every level, even when the signal is below -60.
                 canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                Signal_clip_red.Dispose();
+                Signal_clip_yellow.Dispose();
+                Signal_clip_green.Dispose();
             }
             
         }
