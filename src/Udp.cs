@@ -125,7 +125,7 @@ namespace MBx380
             for (i = 0; i < 8; i++)
             {
                 n = ((d & (1 << i)) > 0) ? 1 : 0;
-                bit = (int)((crc ^ n) & 1);
+                bit = (crc ^ n) & 1;
                 crc >>= 1;
                 if ((bit) > 0)
                 {
@@ -168,7 +168,7 @@ namespace MBx380
                     System.Net.NetworkInformation.NetworkInterface[] adapters1 = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
                     foreach (System.Net.NetworkInformation.NetworkInterface adapter in adapters1)
                     {
-                        if ((adapter.Name.ToString() == "wlan0"))
+                        if ((adapter.Name == "wlan0"))
                         {
                             foreach (System.Net.NetworkInformation.UnicastIPAddressInformation ip in adapter.GetIPProperties().UnicastAddresses)
                             {
@@ -196,8 +196,7 @@ namespace MBx380
         }
         public bool Initialize()
         {
-            bool address_broadcast = false;
-            address_broadcast = set_address_broadcast();
+            bool address_broadcast = set_address_broadcast();
             broadcast.Initialize();
             for (int i = 0; i < 255; i++) broadcast[i].Initialize();
 
@@ -206,7 +205,7 @@ namespace MBx380
             {
                 client_udp = new UdpClient(UDP_PORT_RECEIVE);
                 client_udp.EnableBroadcast = true;
-                EndPoint epFrom = new IPEndPoint(System.Net.IPAddress.Parse(AddressBroadcast.ToString()), LOCAL_HOST_PORT);
+                EndPoint epFrom = new IPEndPoint(IPAddress.Parse(AddressBroadcast.ToString()), LOCAL_HOST_PORT);
                 client_udp.Client.BeginReceiveFrom(state.buffer, 0, bufSize, 0, ref epFrom, recv = (ar) =>
                 {
                     string message;
@@ -239,7 +238,7 @@ namespace MBx380
                         if (App.Current.message != null && App.Current.message_number >= 0 && App.Current.message_number < App.Current.message.Length)
                             App.Current.message[App.Current.message_number++] = received_message;
                         indice_numero = App.Current.message_number;
-                        System.Console.WriteLine("UdpMessage:" + ip_port[0]);
+                        Console.WriteLine("UdpMessage:" + ip_port[0]);
 
                         MessagingCenter.Send(this, App.Current.LocalComando + "_udp", received_message);
 
@@ -257,7 +256,7 @@ namespace MBx380
             {
                 client_udpPC = new UdpClient(UDP_PORT_RECEIVE_PC);
                 client_udpPC.EnableBroadcast = true;
-                EndPoint epFrom = new IPEndPoint(System.Net.IPAddress.Parse(AddressBroadcast.ToString()), LOCAL_HOST_PORT_PC);
+                EndPoint epFrom = new IPEndPoint(IPAddress.Parse(AddressBroadcast.ToString()), LOCAL_HOST_PORT_PC);
                 client_udpPC.Client.BeginReceiveFrom(statePC.buffer, 0, bufSize, 0, ref epFrom, recvPC = (ar) =>
                 {
                     string message;
@@ -275,11 +274,8 @@ namespace MBx380
                     }
                     if ((bytesReceived >= Marshal.SizeOf(typeof(BROADCAST_PC)) + 2) && (statePC.buffer[bytesReceived - 2] == (byte)(crc >> 8 & 0xFF)) && ((statePC.buffer[bytesReceived - 1] == (byte)(crc & 0xFF))))
                     {
-                        BROADCAST_PC broadcastpc = new BROADCAST_PC();
                         BROADCAST_PC_RECEIVE message_rx = new BROADCAST_PC_RECEIVE();
-                        broadcastpc = Utility.ByteArrayToStructure<BROADCAST_PC>(statePC.buffer);
-
-                        message_rx.broadcast = broadcastpc;
+                        message_rx.broadcast = Utility.ByteArrayToStructure<BROADCAST_PC>(statePC.buffer);
                         if (bytesReceived - 2 - Marshal.SizeOf(typeof(BROADCAST_PC)) > 0)
                         {
                             message_rx.rx_eth_bytes = new byte[bytesReceived - 2 - Marshal.SizeOf(typeof(BROADCAST_PC))];
@@ -328,7 +324,7 @@ namespace MBx380
         public byte[] BroadcastTObyte(MYBROADCAST mybroadcast)
         {
             byte[] tmp = new byte[1024 * 4];
-            Udp.BROADCAST broadcast = new Udp.BROADCAST();
+            BROADCAST broadcast = new BROADCAST();
             broadcast.Initialize();
             try
             {
@@ -346,7 +342,7 @@ namespace MBx380
                 Array.Copy(val, broadcast.addressIP, val.Length);
                 val = System.Text.Encoding.ASCII.GetBytes(mybroadcast.comando);
                 Array.Copy(val, broadcast.comando, val.Length);
-                broadcast.size = (UInt16)Marshal.SizeOf(typeof(Udp.BROADCAST));
+                broadcast.size = (UInt16)Marshal.SizeOf(typeof(BROADCAST));
                 tmp = Utility.StructureToByteArray<BROADCAST>(broadcast);
                 Array.Resize(ref tmp, tmp.Length + 2);
 
@@ -384,7 +380,7 @@ namespace MBx380
             AsyncSendMessageUDP(comando, "", BroadcastTObyte(transmit_broadcast));
 
         }
-        //metodo che invia un messaggio UDP, prendendo gli argomenti passato e fornendo la variabile di ritorno di tipo string   
+        //metodo che invia un messaggio UDP, prendendo gli argomenti passati
 
         private void AsyncSendMessageUDPPC(string Ipaddress, string Mypassword, byte comando, byte subcomando, byte canale, byte subcanale, ref byte[] buffertx, int size_buffertx, UInt16 defrag_lenght = 0, byte defrag = 255)
         {
@@ -426,7 +422,7 @@ namespace MBx380
                 }
 
                 tx_bytes[broadcast_tx.size] = (Byte)(crc >> 8 & 0xFF);
-                tx_bytes[broadcast_tx.size + 0 + 1] = (Byte)(crc & 0xFF);
+                tx_bytes[broadcast_tx.size + 1] = (Byte)(crc & 0xFF);
 
                 index = broadcast_tx.size + 2;
 
@@ -455,12 +451,8 @@ namespace MBx380
         public bool Read_single_parameter_mixer(byte comando_mixer, int timeout = 150)
         {
             bool flag = false;
-            BROADCAST_PC_RECEIVE tmp = new BROADCAST_PC_RECEIVE();
 
-            tmp.Initialize();
-            tmp.broadcast.Initialize();
-
-            byte comando = 0x30;
+            byte comando = (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_READ_DATI;
             byte subcomando = comando_mixer;
             byte canale = 0x00; //entrambi i mixer
             byte subcanale = 0x00;
