@@ -173,7 +173,7 @@ namespace MBx380
                     for (i = 0; i < (broadcast.size); ++i)
                     {
                         UInt16 A = (UInt16)(i & 0x00FF);
-                        crc = MBx380.Udp.Current.CRC16(crc, ((byte)(txData[i] ^ A)), 0xE404);
+                        crc = Udp.Current.CRC16(crc, ((byte)(txData[i] ^ A)), 0xE404);
                     }
 
                     //Metto CRC nel pacchetto
@@ -199,7 +199,7 @@ namespace MBx380
 
                         // Waits up to 3 s; on timeout whatever has arrived so far is checked, and
                         // the socket is closed either way.
-                        bool wait_to_read = receiveDone.WaitOne(TIMEOUT, true);
+                        receiveDone.WaitOne(TIMEOUT, true);
 
                         AsyncDisconnectTCP();
 
@@ -212,7 +212,7 @@ namespace MBx380
                             for (i = 0; i < (response_bufferPtr - 2); ++i)
                             {
                                 UInt16 A = (UInt16)(i & 0x00FF);
-                                crc = MBx380.Udp.Current.CRC16(crc, (byte)((byte)(response_buffer[i]) ^ A), 0xE404);
+                                crc = Udp.Current.CRC16(crc, (byte)(response_buffer[i] ^ A), 0xE404);
                             }
                             if ((response_buffer[response_bufferPtr - 2] != ((crc >> 8) & 0x00FF)) || (response_buffer[response_bufferPtr - 1] != (crc & 0x00FF)))
                             {
@@ -232,7 +232,7 @@ namespace MBx380
                                 // A valid reply carries 0xAA as its command and echoes the request
                                 // command as its sub-command; both have to match for the payload
                                 // to be accepted.
-                                if (broadcast.comando == 0xAA && broadcast.subcomando == comando && broadcast_rx.rx_eth_bytes != null && payload_length <= broadcast_rx.rx_eth_bytes.Length)
+                                if (broadcast.comando == (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_COMANDO_OK && broadcast.subcomando == comando && broadcast_rx.rx_eth_bytes != null && payload_length <= broadcast_rx.rx_eth_bytes.Length)
                                 {
                                     broadcast_rx.broadcast = broadcast;
                                     Array.Copy(response_buffer, Marshal.SizeOf(broadcast), broadcast_rx.rx_eth_bytes, 0, payload_length);
@@ -346,10 +346,10 @@ namespace MBx380
                 {
                     return 0;
                 }
-                System.Threading.Thread.Sleep(100);
+                Thread.Sleep(100);
 
                 App.Current.CountLoading = 0;
-                App.Current.NameLoading = 1;
+                App.Current.NameLoading = (int)Loading.CONFIGURAZIONE;
 
                 if (ret_funcion == 0)
                 {
@@ -358,18 +358,18 @@ namespace MBx380
                 }
 
                 App.Current.CountLoading = 0;
-                App.Current.NameLoading = 2;
+                App.Current.NameLoading = (int)Loading.INFO_APPARECCHIO;
 
-                System.Threading.Thread.Sleep(100);
+                Thread.Sleep(100);
                 if (ret_funcion == 0)
                 {
                     ret_funcion |= RD_INFO_MIXER.FS_read_INFO_MIXER(Connect_to_device);
                 }
 
                 App.Current.CountLoading = 0;
-                App.Current.NameLoading = 3;
+                App.Current.NameLoading = (int)Loading.PRESET_IN;
 
-                System.Threading.Thread.Sleep(100);
+                Thread.Sleep(100);
                 if (ret_funcion == 0)
                 {
                     ret_funcion |= RD_PARAMETER.Read_preset(Connect_to_device, 0);
@@ -377,7 +377,7 @@ namespace MBx380
             }
             catch
             {
-                SearchDevice = -1;
+                SearchDevice = (int)UDP_READ.NO_OK;
                 ret_funcion = -1;
                 Console.WriteLine("Errore 1 ");
             }
@@ -386,12 +386,12 @@ namespace MBx380
                 Console.WriteLine(".... FINE Load_information ....");
                 // Runs after the catch as well; any non-zero result below sets SearchDevice back
                 // to -1.
-                SearchDevice = 1;
+                SearchDevice = (int)UDP_READ.OK;
             }
 
             if (ret_funcion != 0)
             {
-                SearchDevice = -1;
+                SearchDevice = (int)UDP_READ.NO_OK;
             }
             return ret_funcion;
         }
