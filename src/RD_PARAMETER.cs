@@ -29,7 +29,7 @@ namespace MBx380
 
                 // Only the low byte of the channel travels in the header, so channel numbers above
                 // 255 wrap onto lower channels on the device.
-                byte local_subcanale = (byte)(local_canale & 0xFF);
+                byte local_canale_byte = (byte)(local_canale & 0xFF);
                 byte local_num_filtro = num_filtro;
 
                 // Each case serialises the current in-memory value of one field; the caller must
@@ -67,8 +67,7 @@ namespace MBx380
                         break;
                     /* ******************************************************************************************* */
                     case (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE:
-                        // The tone fields are converted to Int16 before sending; a value outside
-                        // the Int16 range makes Convert throw.
+                        // The tone fields are converted to Int16 before sending.
                         buffer = BitConverter.GetBytes(Convert.ToInt16(Configurazione_apparecchio.parametri.mixer[local_canale].treble));
                         size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.mixer[local_canale].treble);
                         App.Current._Parametri_modificati = true;
@@ -165,28 +164,28 @@ namespace MBx380
                         // needs a channel of at least 25; a lower channel gives a negative index
                         // and throws. num_filtro selects the band inside that channel's arrays and
                         // has to be within their length.
-                        buffer = BitConverter.GetBytes(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].frequenza[(int)num_filtro]);
-                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].frequenza[(int)num_filtro]);
+                        buffer = BitConverter.GetBytes(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].frequenza[num_filtro]);
+                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].frequenza[num_filtro]);
                         App.Current._Parametri_modificati = true;
                         break;
                     case (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_PARAMETRICO_Q:                    
-                        buffer = BitConverter.GetBytes(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].q[(int)num_filtro]);
-                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].q[(int)num_filtro]);
+                        buffer = BitConverter.GetBytes(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].q[num_filtro]);
+                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].q[num_filtro]);
                         App.Current._Parametri_modificati = true;
                         break;
                     case (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_PARAMETRICO_BOOST:
-                        buffer = BitConverter.GetBytes(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].boost[(int)num_filtro]);
-                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].boost[(int)num_filtro]);
+                        buffer = BitConverter.GetBytes(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].boost[num_filtro]);
+                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].boost[num_filtro]);
                         App.Current._Parametri_modificati = true;
                         break;
                     case (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_PARAMETRICO_TYPE_FILTER:
-                        buffer = BitConverter.GetBytes(Convert.ToInt16(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].type_filter[(int)num_filtro]));
-                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].type_filter[(int)num_filtro]);
+                        buffer = BitConverter.GetBytes(Convert.ToInt16(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].type_filter[num_filtro]));
+                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].type_filter[num_filtro]);
                         App.Current._Parametri_modificati = true;
                         break;
                     case (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_PARAMETRICO_ACTIVE_FILTER:
-                        buffer = BitConverter.GetBytes(Convert.ToInt16(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].active_filter[(int)num_filtro]));
-                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].active_filter[(int)num_filtro]);
+                        buffer = BitConverter.GetBytes(Convert.ToInt16(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].active_filter[num_filtro]));
+                        size_buffer = Marshal.SizeOf(Configurazione_apparecchio.parametri.parametrico[local_canale - 25].active_filter[num_filtro]);
                         App.Current._Parametri_modificati = true;
                         break;
                     /* ******************************************************************************************* */
@@ -198,7 +197,7 @@ namespace MBx380
                         size_buffer = Marshal.SizeOf((Int16)temp_pink);
                         // The channel byte is replaced by the pink-noise enable flag, so the
                         // channel argument is ignored for this sub-command.
-                        local_subcanale = Convert.ToByte(Main_private.ACTIVE_pink_noise);//Active Pin noise;
+                        local_canale_byte = Main_private.ACTIVE_pink_noise;//Active Pin noise;
                         App.Current._Parametri_modificati = true;
                         break;
                     /* ******************************************************************************************* */
@@ -212,10 +211,10 @@ namespace MBx380
                 }
                 // Each write opens its own TCP connection, sends one packet and closes it; see
                 // ReceiveTCP.
-                rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", local_comando, local_sub_comando, (byte)local_subcanale, local_num_filtro, ref buffer, size_buffer );
-                // 170 (0xAA) in the first header byte marks a reply that ReceiveTCP accepted; it
+                rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", local_comando, local_sub_comando, local_canale_byte, local_num_filtro, ref buffer, size_buffer );
+                // 0xAA in the first header byte marks a reply that ReceiveTCP accepted; it
                 // clears this byte on every failure.
-                if (rx_dati.broadcast.intestazione1 == 170)
+                if (rx_dati.broadcast.intestazione1 == 0xAA)
                 {
                     ret = true;
                 }
@@ -314,7 +313,7 @@ namespace MBx380
                     size_buffer = 0;
                 }
                 rx_dati = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_WRITE_PRESET, 0x00, local_preset, 0, ref buffer, size_buffer);
-                if (rx_dati.broadcast.intestazione1 == 170)
+                if (rx_dati.broadcast.intestazione1 == 0xAA)
                 {
                     ret = true;
                 }
