@@ -63,11 +63,7 @@ namespace MBx380
                 us_rx = new Udp.BROADCAST_PC_RECEIVE();
                 us_rx.Initialize();
 
-                // This allocation is replaced on the next line. The explicit length argument still
-                // decides how many bytes are sent.
-                byte[] buffer = new byte[Marshal.SizeOf(Configurazione_apparecchio.configurazione)];
-
-                buffer = Utility.StructureToByteArray(Configurazione_apparecchio.configurazione);
+                byte[] buffer = Utility.StructureToByteArray(Configurazione_apparecchio.configurazione);
                 us_rx = App.Current.tcp.ReceiveTCP(Main_private.Client_indirizzoIP, "5310", (int)ENCODE.WRITE_CONFIGURATION, 0, 0, 0, ref buffer, Marshal.SizeOf(Configurazione_apparecchio.configurazione));
 
                 // Success means only that the device's reply carries the 0xAA header. The returned
