@@ -9,12 +9,10 @@ namespace MBx380
         public static string ConvertStringToHex(string asciiString)
         {
             string hex = "";
-            string cur;
             int value;
-            cur = asciiString;
-            for (int i = 0; i < cur.Length; i++)
+            for (int i = 0; i < asciiString.Length; i++)
             {
-                value = cur[i];
+                value = asciiString[i];
                 hex += String.Format("{0:x2}", Convert.ToUInt32(value.ToString()));
             }
             return hex;
@@ -25,7 +23,7 @@ namespace MBx380
             string StrValue = "";
             while (HexValue.Length > 0)
             {
-                StrValue += System.Convert.ToChar(System.Convert.ToUInt32(HexValue.Substring(0, 2), 16)).ToString();
+                StrValue += Convert.ToChar(Convert.ToUInt32(HexValue.Substring(0, 2), 16)).ToString();
                 HexValue = HexValue.Substring(2, HexValue.Length - 2);
             }
             return StrValue;
@@ -57,8 +55,8 @@ namespace MBx380
             try
             {
                 ptr = Marshal.AllocHGlobal(size);
-                Marshal.Copy(bytearray, 0, (System.IntPtr)ptr, size);
-                data = (T)Marshal.PtrToStructure((System.IntPtr)ptr, typeof(T));
+                Marshal.Copy(bytearray, 0, ptr, size);
+                data = (T)Marshal.PtrToStructure(ptr, typeof(T));
             }
             finally
             {
@@ -76,8 +74,7 @@ namespace MBx380
 
             try
             {
-                byte[] ret = new byte[Marshal.SizeOf<TITOLI>(configurazione.titoli)];
-                ret = StructureToByteArray<TITOLI>(configurazione.titoli);
+                byte[] ret = StructureToByteArray<TITOLI>(configurazione.titoli);
 
                 int offset = channel * 16;
                 for (int i = 0; i < 16; i++)
