@@ -471,7 +471,7 @@ namespace MBx380
         public static readonly string[] LNG_SLAVE = { "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE", "SLAVE" };
 
         /// <summary>
-        /// Remote-access labels. The MENU, TITLE and MASK rows hold the same texts but stay
+        /// Remote-access labels. The MENU and TITLE rows hold the same texts but stay
         /// separate, so the menu entry, the page title and the field label can each be changed on
         /// its own.
         /// </summary>

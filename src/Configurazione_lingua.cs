@@ -96,7 +96,7 @@ namespace MBx380
         public static readonly string[] LNG_ESC =                { "SKIP" ,  "SKIP", "SKIP", "SKIP",  "SKIP", "SKIP", "SKIP", "SKIP",  "SKIP", "SKIP"  };
         
         /// <summary>
-        /// This is the message meant for the "please wait" box drawn by Attendere_prego.
+        /// This is the loading message shown on the Start page.
         /// </summary>
         public static readonly string[] msg_attendere =          { "Caricamento",          "Loading", "Chargement", "Cargando",  "Loading", "Loading", "Loading", "Loading",  "Loading", "Loading"  };
         public static readonly string[] LNG_SALVA_PARAMETRI =    { "SALVA",          "Save", "SAUVEGARDER", "GUARDAR",  "Save", "Save", "Save", "Save",  "Save", "Save"  };

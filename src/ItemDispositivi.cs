@@ -3,8 +3,8 @@ using System;
 namespace MBx380
 {
     /// <summary>
-    /// A stored device entry shown in one preset slot; every property is settable and no value is
-    /// checked here.
+    /// A found device shown in one row of the Setting page's device list; every property is
+    /// settable and no value is checked here.
     /// </summary>
     public class ItemDispositivi
     {
