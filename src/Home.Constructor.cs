@@ -219,14 +219,13 @@ namespace MBx380
                     // This handler is likely called from the network side, not the UI thread. Only
                     // the canvas invalidation is marshalled to the main thread, while the display
                     // parameters and the POT arrays are written straight from here.
-                    var received_braodcast = received;
-                    var tempbroad = received_braodcast.broadcast;
-                    if (tempbroad.comando == 0xAA && tempbroad.subcomando == comando && received_braodcast.rx_eth_bytes != null)
+                    var tempbroad = received.broadcast;
+                    if (tempbroad.comando == 0xAA && tempbroad.subcomando == comando && received.rx_eth_bytes != null)
                     {
                         // The whole display parameter block is replaced before any of the
                         // per-channel reads below. The ETH_READ_PARAMETER calls after this point
                         // depend on that order.
-                        App.Current.parametri_display = Utility.ByteArrayToStructure<Main_private.PARAMETRI_DISPLAY>(received_braodcast.rx_eth_bytes);
+                        App.Current.parametri_display = Utility.ByteArrayToStructure<Main_private.PARAMETRI_DISPLAY>(received.rx_eth_bytes);
                         // All twelve slots are filled, even when only four or six channels are
                         // laid out.
                         POT_SIGNAL[0] = Utility.ETH_READ_PARAMETER(myChannel1, 1, 0);
@@ -278,10 +277,6 @@ namespace MBx380
             {
                 if (App.Current.Read_Vmeter)
                 {
-                    Udp.BROADCAST_PC_RECEIVE tx_udp;
-                    tx_udp = new Udp.BROADCAST_PC_RECEIVE();
-                    tx_udp.Initialize();
-
                     if (Main_private.Connect_to_device == true)
                     {
                         try

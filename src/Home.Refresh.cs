@@ -85,7 +85,6 @@ namespace MBx380
             if (App.Current.Stato_preset != App.Current.Write_Stato_preset)
             {
                 App.Current.Stato_preset = App.Current.Write_Stato_preset;
-                System.Text.Encoding.ASCII.GetString(Configurazione_apparecchio.info_mixer.revisione).Replace("\0", "").Trim();
                 string name = Encoding.ASCII.GetString(Configurazione_apparecchio.info_mixer.modello).Replace("\0", "").Trim();
                 string type = Encoding.ASCII.GetString(Configurazione_apparecchio.info_mixer.opzione).Replace("\0", "").Trim();
                 string preset = Configurazione_language.LNG_PRESET[(int)App.Current.Language] + App.Current.Stato_preset.ToString();

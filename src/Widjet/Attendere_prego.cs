@@ -16,8 +16,8 @@ namespace MBx380.Widjet
             int h = (FT_DispHeight) / 6;
             int bordo = 10;
             int bordo1 = 7;
-            int x = (int)((FT_DispWidth - w) /2);
-            int y = (int)((FT_DispHeight - h) / 2 );
+            int x = (FT_DispWidth - w) /2;
+            int y = (FT_DispHeight - h) / 2 ;
 
             using (SKPaint picSkia = new SKPaint())
             {
