@@ -206,7 +206,7 @@ namespace MBx380
             attendere_prego_messaggio = Configurazione_language.LNG_CARICA[(int)App.Current.Language] + " " +
                                        Configurazione_language.LNG_PRESET[(int)App.Current.Language] + App.Current.Write_Stato_preset.ToString();
             Refresh_scr();
-            byte comando = 48;
+            byte comando = (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_READ_DATI;
 
             // The message name is "_udp" followed by the command as two digits, which gives
             // "_udp48" here. A reply is used only when the broadcast command is 0xAA, the
@@ -220,7 +220,7 @@ namespace MBx380
                     // the canvas invalidation is marshalled to the main thread, while the display
                     // parameters and the POT arrays are written straight from here.
                     var tempbroad = received.broadcast;
-                    if (tempbroad.comando == 0xAA && tempbroad.subcomando == comando && received.rx_eth_bytes != null)
+                    if (tempbroad.comando == (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_COMANDO_OK && tempbroad.subcomando == comando && received.rx_eth_bytes != null)
                     {
                         // The whole display parameter block is replaced before any of the
                         // per-channel reads below. The ETH_READ_PARAMETER calls after this point
@@ -295,7 +295,7 @@ namespace MBx380
                                 // Asks the mixer for its meter data. The reply is not read here;
                                 // it arrives through the "_udp48" message subscribed above, which
                                 // then updates the meter arrays.
-                                App.Current.udp.Read_single_parameter_mixer(101, 150);
+                                App.Current.udp.Read_single_parameter_mixer((byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_READ_VMETER, 150);
                             }
                         }
                         catch

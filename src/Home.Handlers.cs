@@ -160,10 +160,10 @@ namespace MBx380
                 // command, channel and filter, not the value, so the new value must already be in
                 // parametri.
                 Configurazione_apparecchio.parametri.mixer[ch].volume++;
-                // Command 4 with num_filtro 0 is filled in for this channel. All four volume
+                // The volume command with num_filtro 0 is set for this channel. All four volume
                 // handlers use the same triple, so only the channel and the stored volume tell
                 // them apart.
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 // local_canale receives the same index used into mixer[], so the request points at
                 // the entry just changed.
                 App.Current.wr_parameter.local_canale = ch;
@@ -183,7 +183,7 @@ namespace MBx380
             if (Configurazione_apparecchio.parametri.mixer[ch].volume > 0)
             {
                 Configurazione_apparecchio.parametri.mixer[ch].volume--;
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = ch;
                 App.Current.wr_parameter.num_filtro = 0;
                 Refresh_scr();
@@ -202,7 +202,7 @@ namespace MBx380
             if (Configurazione_apparecchio.parametri.mixer[ch].volume < 80)
             {
                 Configurazione_apparecchio.parametri.mixer[ch].volume++;
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = ch;
                 App.Current.wr_parameter.num_filtro = 0;
                 Refresh_scr();
@@ -217,7 +217,7 @@ namespace MBx380
             if (Configurazione_apparecchio.parametri.mixer[ch].volume > 0)
             {
                 Configurazione_apparecchio.parametri.mixer[ch].volume--;
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = ch;
                 App.Current.wr_parameter.num_filtro = 0;
                 Refresh_scr();
