@@ -152,7 +152,7 @@ namespace MBx380
 
               
             }
-            // Layout for four channels. Columns are 0.14 wide and step 0.179, giving five narrow
+            // Layout for four microphones. Columns are 0.14 wide and step 0.179, giving five narrow
             // columns plus a wider sixth at 0.97, which is the same wide slot that meter 8 takes
             // in the six-channel layout.
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic == 4)
@@ -319,7 +319,7 @@ namespace MBx380
                 // reaches exactly 1. At 0 the flag is left as it is, so anything else that sets
                 // attendere_prego_activazione after the countdown keeps its value. Restarting the
                 // countdown means setting the counter back to a value above 1, as the constructor
-                // does at line 188.
+                // and Async_ReadWrite do.
                 if (timeout_attendere_prego_attivazione == 1)
                 {
                     attendere_prego_attivazione = false;

@@ -591,8 +591,8 @@ namespace MBx380
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            // Meter 11 reads index 10. This meter's display is separate from myChannel11, which
-            // the +/- handlers use to pick the mixer entry.
+            // Meter 11 reads index 10, the level of myChannel11, the channel the +/- handlers
+            // change.
             vmeter1.Draw_vmeter(canvas, POT_SIGNAL[10], POT_NG[10], 0, 10, ng_val, heightViewport - 16, false);
             canvas.Flush();
         }

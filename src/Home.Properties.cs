@@ -8,7 +8,7 @@ namespace MBx380
     public partial class Home : ContentPage
     {
         /// <summary>
-        /// The newest Home page; the timer, Loading and Async_ReadWrite reach the page through it.
+        /// The newest Home page; the timer and Loading reach the page through it.
         /// </summary>
         public static Home Current;
 

@@ -15,7 +15,7 @@ namespace MBx380
         private void Initialize_Preset()
         {
             // The label reads the localized preset word plus the button number. In English that
-            // gives "Preset1", with no space before the digit.
+            // gives "PRESET1", with no space before the digit.
             Lbl_Preset1_1.Text = Configurazione_language.LNG_PRESET[(int)App.Current.Language] + "1";
             // Preset titles are fixed-size ASCII byte arrays padded with NUL bytes. Removing the
             // NULs and then trimming turns a buffer such as "Live" followed by three NULs into
@@ -89,7 +89,7 @@ namespace MBx380
                 string type = Encoding.ASCII.GetString(Configurazione_apparecchio.info_mixer.opzione).Replace("\0", "").Trim();
                 string preset = Configurazione_language.LNG_PRESET[(int)App.Current.Language] + App.Current.Stato_preset.ToString();
                 // For example, model "MB", option "X" and preset 3 give a title like "MBX
-                // Preset3".
+                // PRESET3".
                 Title = name + type + " " + preset;
 
                 // attivazione_preset1 holds one bit per preset: bit 0x01 for preset 1 up to 0x20
@@ -215,7 +215,7 @@ namespace MBx380
                 // time.
                 App.Current.Read_Vmeter = false;
 
-                // This is the text drawn on the waiting overlay, for example "Load Preset4".
+                // This is the text drawn on the waiting overlay, for example "LOAD PRESET4".
                 attendere_prego_messaggio = Configurazione_language.LNG_CARICA[(int)App.Current.Language] + " " + Configurazione_language.LNG_PRESET[(int)App.Current.Language] + App.Current.Write_Stato_preset.ToString();
                 // Starts the overlay's timeout counter at 20.
                 timeout_attendere_prego_attivazione = 20;
