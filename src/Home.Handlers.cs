@@ -16,7 +16,7 @@ namespace MBx380
     {
         async void Menu_Clicked(object sender, EventArgs e)
         {
-             await Navigation.PushAsync(new MBx380.Setting());
+             await Navigation.PushAsync(new Setting());
         }
         void Btn_PRESET1(object sender, EventArgs e)
         {
@@ -113,7 +113,7 @@ namespace MBx380
                 return;
             }
             // This push is animated (true). The preset menu push is not.
-            await Navigation.PushModalAsync(new MBx380.Mask.pag_VOL_MIC(), true);
+            await Navigation.PushModalAsync(new pag_VOL_MIC(), true);
         }
         async void Btn_MENU_AUX(object sender, EventArgs e)
         {
@@ -123,7 +123,7 @@ namespace MBx380
             {
                 return;
             }
-            await Navigation.PushModalAsync(new MBx380.Mask.pag_VOL_AUX(), true);
+            await Navigation.PushModalAsync(new pag_VOL_AUX(), true);
         }
         async void Btn_MENU_GEN(object sender, EventArgs e)
         {
@@ -133,7 +133,7 @@ namespace MBx380
             {
                 return;
             }
-            await Navigation.PushModalAsync(new MBx380.Mask.pag_VOL_GEN(), true);
+            await Navigation.PushModalAsync(new pag_VOL_GEN(), true);
         }
 
         void Btn_MENU_REC(object sender, EventArgs e)
