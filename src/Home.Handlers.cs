@@ -233,13 +233,13 @@ namespace MBx380
         /// </summary>
         void Vmeter1_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            // ng_val is 20 by default and 80 when the mixer reports six or fewer mics. All twelve
+            // The meter width is 20 by default and 80 for six or fewer mics. All twelve
             // meter handlers choose it the same way, so a change to this rule has to be made in
             // each one.
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
 
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
@@ -251,7 +251,7 @@ namespace MBx380
             // The meter height is the surface height less 16 pixels. For example, a 400-pixel-high
             // surface draws a 384-pixel meter. The 0 and 10 arguments are the same for every
             // meter.
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         /// <summary>
@@ -260,10 +260,10 @@ namespace MBx380
         /// </summary>
         void Vmeter1_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -273,30 +273,30 @@ namespace MBx380
 
             // Index 0 belongs to meter 1. The arguments must stay in step with the Init variant,
             // except for the two live values and the final flag.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[0], POT_NG[0], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[0], POT_NG[0], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter2_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter2_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -305,30 +305,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 2 reads index 1.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[1], POT_NG[1], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[1], POT_NG[1], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter3_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter3_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -337,30 +337,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 3 reads index 2.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[2], POT_NG[2], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[2], POT_NG[2], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter4_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter4_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -369,30 +369,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 4 reads index 3.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[3], POT_NG[3], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[3], POT_NG[3], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter5_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter5_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -401,30 +401,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 5 reads index 4.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[4], POT_NG[4], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[4], POT_NG[4], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter6_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter6_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -433,30 +433,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 6 reads index 5.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[5], POT_NG[5], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[5], POT_NG[5], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter7_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter7_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -465,30 +465,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 7 reads index 6.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[6], POT_NG[6], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[6], POT_NG[6], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter8_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter8_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -497,30 +497,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 8 reads index 7.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[7], POT_NG[7], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[7], POT_NG[7], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter9_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter9_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -529,30 +529,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 9 reads index 8.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[8], POT_NG[8], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[8], POT_NG[8], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter10_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter10_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -561,30 +561,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 10 reads index 9.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[9], POT_NG[9], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[9], POT_NG[9], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter11_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter11_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -593,30 +593,30 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
             // Meter 11 reads index 10, the level of myChannel11, the channel the +/- handlers
             // change.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[10], POT_NG[10], 0, 10, ng_val, heightViewport - 16, false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[10], POT_NG[10], 0, 10, larghezza_meter, heightViewport - 16, false);
             canvas.Flush();
         }
         void Vmeter12_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter12_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             var widthViewport = e.Info.Width;
@@ -625,7 +625,7 @@ namespace MBx380
             Vmeter vmeter1 = new Vmeter();
           
             // Meter 12 reads index 11, the last entry the meters use.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[11], POT_NG[11], 0, 10, ng_val, heightViewport - 16, false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[11], POT_NG[11], 0, 10, larghezza_meter, heightViewport - 16, false);
             canvas.Flush();
         }
         /// <summary>
