@@ -21,9 +21,8 @@ namespace MBx380.Widjet
             // The scale text starts 6 px to the right of the meter's right edge.
             int dx = x +w + 6;
             int ypos = 0;
-            // This is the left edge of the segments, 2 px inside the frame. It comes from x, even
-            // though it is used as a horizontal position.
-            int ypos_init = x +2;
+            // This is the left edge of the segments, 2 px inside the frame.
+            int xpos_init = x +2;
             int giochi = 2;
             // h is snapped down to a whole number of segments. For example, h=200 gives d=10 and
             // h=194, so the frame matches the segments.
@@ -86,84 +85,84 @@ namespace MBx380.Widjet
                 {
                     // Lit segments are drawn over the same area without clearing it first. The
                     // caller must redraw the background for a falling level to show.
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_red);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_red);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= 2)
                 {
-                    canvas.DrawRect(ypos_init,ypos, su, d, Signal_clip_red);
+                    canvas.DrawRect(xpos_init,ypos, su, d, Signal_clip_red);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= 0)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_yellow);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_yellow);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -3)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -6)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -9)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -12)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 
                 // Below -12 the thresholds step by 6 instead of 3.
                 if (signal >= -18)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -24)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -30)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
 
                 if (signal >= -36)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -42)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -48)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -54)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 if (signal >= -60)
                 {
-                    canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                    canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 }
                 ypos = ypos + d + giochi;
                 // The bottom segment is drawn at every level, even when the signal is below -60.
-                canvas.DrawRect(ypos_init, ypos, su, d, Signal_clip_green);
+                canvas.DrawRect(xpos_init, ypos, su, d, Signal_clip_green);
                 Signal_clip_red.Dispose();
                 Signal_clip_yellow.Dispose();
                 Signal_clip_green.Dispose();
