@@ -243,7 +243,6 @@ namespace MBx380
             }
 
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             // The surface is cleared before each draw, so nothing from the previous frame remains.
             canvas.Clear();
@@ -266,7 +265,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -284,7 +282,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -299,7 +296,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -316,7 +312,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -331,7 +326,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -348,7 +342,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -363,7 +356,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -380,7 +372,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -395,7 +386,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -412,7 +402,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -427,7 +416,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -444,7 +432,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -459,7 +446,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -476,7 +462,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -491,7 +476,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -508,7 +492,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -523,7 +506,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -540,7 +522,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -555,7 +536,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -572,7 +552,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -587,7 +566,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -604,7 +582,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
@@ -619,7 +596,6 @@ namespace MBx380
                 larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
