@@ -16,7 +16,7 @@ namespace MBx380
     {
         async void Menu_Clicked(object sender, EventArgs e)
         {
-             await Navigation.PushAsync(new MBx380.Setting());
+             await Navigation.PushAsync(new Setting());
         }
         void Btn_PRESET1(object sender, EventArgs e)
         {
@@ -113,7 +113,7 @@ namespace MBx380
                 return;
             }
             // This push is animated (true). The preset menu push is not.
-            await Navigation.PushModalAsync(new MBx380.Mask.pag_VOL_MIC(), true);
+            await Navigation.PushModalAsync(new pag_VOL_MIC(), true);
         }
         async void Btn_MENU_AUX(object sender, EventArgs e)
         {
@@ -123,7 +123,7 @@ namespace MBx380
             {
                 return;
             }
-            await Navigation.PushModalAsync(new MBx380.Mask.pag_VOL_AUX(), true);
+            await Navigation.PushModalAsync(new pag_VOL_AUX(), true);
         }
         async void Btn_MENU_GEN(object sender, EventArgs e)
         {
@@ -133,7 +133,7 @@ namespace MBx380
             {
                 return;
             }
-            await Navigation.PushModalAsync(new MBx380.Mask.pag_VOL_GEN(), true);
+            await Navigation.PushModalAsync(new pag_VOL_GEN(), true);
         }
 
         void Btn_MENU_REC(object sender, EventArgs e)
@@ -160,10 +160,10 @@ namespace MBx380
                 // command, channel and filter, not the value, so the new value must already be in
                 // parametri.
                 Configurazione_apparecchio.parametri.mixer[ch].volume++;
-                // Command 4 with num_filtro 0 is filled in for this channel. All four volume
+                // The volume command with num_filtro 0 is set for this channel. All four volume
                 // handlers use the same triple, so only the channel and the stored volume tell
                 // them apart.
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 // local_canale receives the same index used into mixer[], so the request points at
                 // the entry just changed.
                 App.Current.wr_parameter.local_canale = ch;
@@ -183,7 +183,7 @@ namespace MBx380
             if (Configurazione_apparecchio.parametri.mixer[ch].volume > 0)
             {
                 Configurazione_apparecchio.parametri.mixer[ch].volume--;
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = ch;
                 App.Current.wr_parameter.num_filtro = 0;
                 Refresh_scr();
@@ -202,7 +202,7 @@ namespace MBx380
             if (Configurazione_apparecchio.parametri.mixer[ch].volume < 80)
             {
                 Configurazione_apparecchio.parametri.mixer[ch].volume++;
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = ch;
                 App.Current.wr_parameter.num_filtro = 0;
                 Refresh_scr();
@@ -217,7 +217,7 @@ namespace MBx380
             if (Configurazione_apparecchio.parametri.mixer[ch].volume > 0)
             {
                 Configurazione_apparecchio.parametri.mixer[ch].volume--;
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = ch;
                 App.Current.wr_parameter.num_filtro = 0;
                 Refresh_scr();
@@ -233,17 +233,16 @@ namespace MBx380
         /// </summary>
         void Vmeter1_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            // ng_val is 20 by default and 80 when the mixer reports six or fewer mics. All twelve
+            // The meter width is 20 by default and 80 for six or fewer mics. All twelve
             // meter handlers choose it the same way, so a change to this rule has to be made in
             // each one.
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
 
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             // The surface is cleared before each draw, so nothing from the previous frame remains.
             canvas.Clear();
@@ -251,7 +250,7 @@ namespace MBx380
             // The meter height is the surface height less 16 pixels. For example, a 400-pixel-high
             // surface draws a 384-pixel meter. The 0 and 10 arguments are the same for every
             // meter.
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         /// <summary>
@@ -260,372 +259,349 @@ namespace MBx380
         /// </summary>
         void Vmeter1_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Index 0 belongs to meter 1. The arguments must stay in step with the Init variant,
             // except for the two live values and the final flag.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[0], POT_NG[0], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[0], POT_NG[0], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter2_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter2_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 2 reads index 1.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[1], POT_NG[1], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[1], POT_NG[1], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter3_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter3_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 3 reads index 2.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[2], POT_NG[2], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[2], POT_NG[2], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter4_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter4_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 4 reads index 3.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[3], POT_NG[3], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[3], POT_NG[3], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter5_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter5_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 5 reads index 4.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[4], POT_NG[4], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[4], POT_NG[4], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter6_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter6_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 6 reads index 5.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[5], POT_NG[5], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[5], POT_NG[5], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter7_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter7_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 7 reads index 6.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[6], POT_NG[6], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[6], POT_NG[6], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter8_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter8_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 8 reads index 7.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[7], POT_NG[7], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[7], POT_NG[7], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter9_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter9_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 9 reads index 8.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[8], POT_NG[8], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[8], POT_NG[8], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter10_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter10_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
 
             // Meter 10 reads index 9.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[9], POT_NG[9], 0, 10, ng_val, heightViewport - 16,false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[9], POT_NG[9], 0, 10, larghezza_meter, heightViewport - 16,false);
             canvas.Flush();
         }
         void Vmeter11_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter11_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            // Meter 11 reads index 10. This meter's display is separate from myChannel11, which
-            // the +/- handlers use to pick the mixer entry.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[10], POT_NG[10], 0, 10, ng_val, heightViewport - 16, false);
+            // Meter 11 reads index 10, the level of myChannel11, the channel the +/- handlers
+            // change.
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[10], POT_NG[10], 0, 10, larghezza_meter, heightViewport - 16, false);
             canvas.Flush();
         }
         void Vmeter12_CanvasView_Paint_Init(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
-            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, ng_val, heightViewport - 16, true);
+            vmeter1.Draw_vmeter(canvas, 0, 0, 0, 10, larghezza_meter, heightViewport - 16, true);
             canvas.Flush();
         }
         void Vmeter12_CanvasView_Paint(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
-            int ng_val = 20;
+            int larghezza_meter = 20;
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic <= 6)
             {
-                ng_val = 80;
+                larghezza_meter = 80;
             }
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
-            var widthViewport = e.Info.Width;
             var heightViewport = e.Info.Height;
             canvas.Clear();
             Vmeter vmeter1 = new Vmeter();
           
             // Meter 12 reads index 11, the last entry the meters use.
-            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[11], POT_NG[11], 0, 10, ng_val, heightViewport - 16, false);
+            vmeter1.Draw_vmeter(canvas, POT_SIGNAL[11], POT_NG[11], 0, 10, larghezza_meter, heightViewport - 16, false);
             canvas.Flush();
         }
         /// <summary>

@@ -152,7 +152,7 @@ namespace MBx380
 
               
             }
-            // Layout for four channels. Columns are 0.14 wide and step 0.179, giving five narrow
+            // Layout for four microphones. Columns are 0.14 wide and step 0.179, giving five narrow
             // columns plus a wider sixth at 0.97, which is the same wide slot that meter 8 takes
             // in the six-channel layout.
             if (Configurazione_apparecchio.configurazione.info_mixer.nummic == 4)
@@ -206,7 +206,7 @@ namespace MBx380
             attendere_prego_messaggio = Configurazione_language.LNG_CARICA[(int)App.Current.Language] + " " +
                                        Configurazione_language.LNG_PRESET[(int)App.Current.Language] + App.Current.Write_Stato_preset.ToString();
             Refresh_scr();
-            byte comando = 48;
+            byte comando = (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_READ_DATI;
 
             // The message name is "_udp" followed by the command as two digits, which gives
             // "_udp48" here. A reply is used only when the broadcast command is 0xAA, the
@@ -219,14 +219,13 @@ namespace MBx380
                     // This handler is likely called from the network side, not the UI thread. Only
                     // the canvas invalidation is marshalled to the main thread, while the display
                     // parameters and the POT arrays are written straight from here.
-                    var received_braodcast = received;
-                    var tempbroad = received_braodcast.broadcast;
-                    if (tempbroad.comando == 0xAA && tempbroad.subcomando == comando && received_braodcast.rx_eth_bytes != null)
+                    var tempbroad = received.broadcast;
+                    if (tempbroad.comando == (byte)Tcp_define.COMANDI_ETHERNET.CMD_ETH_COMANDO_OK && tempbroad.subcomando == comando && received.rx_eth_bytes != null)
                     {
                         // The whole display parameter block is replaced before any of the
                         // per-channel reads below. The ETH_READ_PARAMETER calls after this point
                         // depend on that order.
-                        App.Current.parametri_display = Utility.ByteArrayToStructure<Main_private.PARAMETRI_DISPLAY>(received_braodcast.rx_eth_bytes);
+                        App.Current.parametri_display = Utility.ByteArrayToStructure<Main_private.PARAMETRI_DISPLAY>(received.rx_eth_bytes);
                         // All twelve slots are filled, even when only four or six channels are
                         // laid out.
                         POT_SIGNAL[0] = Utility.ETH_READ_PARAMETER(myChannel1, 1, 0);
@@ -278,10 +277,6 @@ namespace MBx380
             {
                 if (App.Current.Read_Vmeter)
                 {
-                    Udp.BROADCAST_PC_RECEIVE tx_udp;
-                    tx_udp = new Udp.BROADCAST_PC_RECEIVE();
-                    tx_udp.Initialize();
-
                     if (Main_private.Connect_to_device == true)
                     {
                         try
@@ -300,7 +295,7 @@ namespace MBx380
                                 // Asks the mixer for its meter data. The reply is not read here;
                                 // it arrives through the "_udp48" message subscribed above, which
                                 // then updates the meter arrays.
-                                App.Current.udp.Read_single_parameter_mixer(101, 150);
+                                App.Current.udp.Read_single_parameter_mixer((byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_READ_VMETER, 150);
                             }
                         }
                         catch
@@ -324,7 +319,7 @@ namespace MBx380
                 // reaches exactly 1. At 0 the flag is left as it is, so anything else that sets
                 // attendere_prego_activazione after the countdown keeps its value. Restarting the
                 // countdown means setting the counter back to a value above 1, as the constructor
-                // does at line 188.
+                // and Async_ReadWrite do.
                 if (timeout_attendere_prego_attivazione == 1)
                 {
                     attendere_prego_attivazione = false;
