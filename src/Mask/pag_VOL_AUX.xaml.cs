@@ -329,7 +329,7 @@ namespace MBx380.Mask
                 // shows the new value even if the thread has not yet sent it.
                 Refresh_scr();
                 /* invio comando a thread */
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 // Channel and filter are written after comando_mixer; a reader that polls
                 // comando_mixer alone could see the new command with the previous channel, so any
                 // change to this order must keep the thread's reading in mind.
@@ -349,7 +349,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].bass--;
                 Refresh_scr();
                 /* invio comando a thread */
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -364,7 +364,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid++;
                 Refresh_scr();
                 /* invio comando a thread */
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -379,7 +379,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid--;
                 Refresh_scr();
                 /* invio comando a thread */
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -395,7 +395,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble++;
                 Refresh_scr();
                 /* invio comando a thread */
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -409,7 +409,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble--;
                 Refresh_scr();
                 /* invio comando a thread */
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -423,9 +423,7 @@ namespace MBx380.Mask
                 // further presses are ignored.
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume++;
                 Refresh_scr();
-                // Command code 4 is volume; unlike the tone controls no separate channel-specific
-                // code is used.
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -439,7 +437,7 @@ namespace MBx380.Mask
                 // Volume never goes below 0 because of the guard above.
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }

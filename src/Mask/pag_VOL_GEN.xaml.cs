@@ -485,7 +485,7 @@ namespace MBx380.Mask
                 // and the sending code picks it up from there. If a second change comes before
                 // that pickup, it overwrites the first. That is harmless when both change the same
                 // band, because the device reads the current value from parametri.
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -497,7 +497,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].bass--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -509,7 +509,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midbass++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 13;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDBASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -521,7 +521,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midbass--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 13;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDBASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -533,7 +533,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -545,7 +545,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -557,7 +557,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midtreble++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 11;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDTREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -569,7 +569,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midtreble--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 11;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDTREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -581,7 +581,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -593,7 +593,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -606,8 +606,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume++;
                 Refresh_scr();
-                // The command code is 4, written as 2 + 2.
-                App.Current.wr_parameter.comando_mixer = 2 + 2;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -619,7 +618,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 2 + 2;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }

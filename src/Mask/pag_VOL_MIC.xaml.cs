@@ -301,7 +301,7 @@ namespace MBx380.Mask
  
                 // Command 14 queues a bass change for the selected channel. The three fields are
                 // only written after the value has actually changed.
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -314,7 +314,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].bass--;
                 Refresh_scr();
 
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -327,7 +327,7 @@ namespace MBx380.Mask
                 Refresh_scr();
 
                 // Command 12 queues a mid change; mid uses the same -15 to 15 range as bass.
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -340,7 +340,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid--;
                 Refresh_scr();
 
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -354,7 +354,7 @@ namespace MBx380.Mask
                 Refresh_scr();
 
                 // Command 10 queues a treble change, also limited to -15 to 15.
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -367,7 +367,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble--;
                 Refresh_scr();
   
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
              
@@ -383,7 +383,7 @@ namespace MBx380.Mask
                 Refresh_scr();
 
                 // Command 4 queues a volume change for the selected channel.
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -396,7 +396,7 @@ namespace MBx380.Mask
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume--;
                 Refresh_scr();
 
-                App.Current.wr_parameter.comando_mixer = 4;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = (ushort)stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
