@@ -124,10 +124,9 @@ namespace MBx380.Mask
         {
             // Fixed meter width handed to Draw_vmeter; the meter height follows the surface height
             // minus 16 pixels.
-            int altezza_meter = 25;
+            int larghezza_meter = 25;
 
             SKCanvas canvas = e.Surface.Canvas;
-            var scrWidth = e.Info.Width;
             var scrHeight = e.Info.Height;
 
             canvas.Clear();
@@ -135,7 +134,7 @@ namespace MBx380.Mask
             Vmeter myvmeter = new Vmeter();
             // The meter always shows element 0 of POT_SIGNAL and POT_NG, whichever channel is
             // selected.
-            myvmeter.Draw_vmeter(canvas, POT_SIGNAL[0], POT_NG[0], 0, 10, altezza_meter, scrHeight- 16,false);
+            myvmeter.Draw_vmeter(canvas, POT_SIGNAL[0], POT_NG[0], 0, 10, larghezza_meter, scrHeight- 16,false);
             
             canvas.Flush();
         }
@@ -143,7 +142,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE1_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)0;
+            byte punta = 0;
 
             // Mycanale is the bank base, 0 or 8, and punta is this button's position in the bank.
             // The channel changes only when the device's microphone count passes the check for the
@@ -161,7 +160,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE2_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)1;
+            byte punta = 1;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
@@ -175,7 +174,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE3_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)2;
+            byte punta = 2;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
@@ -189,7 +188,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE4_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)3;
+            byte punta = 3;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
@@ -201,7 +200,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE5_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)4;
+            byte punta = 4;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
@@ -214,7 +213,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE6_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)5;
+            byte punta = 5;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
@@ -227,7 +226,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE7_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)6;
+            byte punta = 6;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
@@ -239,7 +238,7 @@ namespace MBx380.Mask
         private void Btn_PULSANTE8_Clicked(object sender, EventArgs e)
         {
             byte max_canali = Configurazione_apparecchio.configurazione.info_mixer.nummic;
-            byte punta = (byte)7;
+            byte punta = 7;
 
             if ((max_canali > punta && Mycanale == 0) || (max_canali > (7 + punta) && Mycanale == 8))
 
