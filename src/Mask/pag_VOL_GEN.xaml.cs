@@ -94,13 +94,13 @@ namespace MBx380.Mask
             InitializeComponent();
             // The layout is shifted 30 units right on iOS only. Android keeps a zero margin, and
             // other platforms keep the XAML margin.
-            switch (Xamarin.Forms.Device.RuntimePlatform)
+            switch (Device.RuntimePlatform)
             {
                 case Device.iOS:
                     absoluteLayout.Margin = new Thickness(30, 0, 0, 0);
                     break;
                 case Device.Android:
-                    absoluteLayout.Margin = new Thickness(00, 0, 0, 00);
+                    absoluteLayout.Margin = new Thickness(0, 0, 0, 0);
                     break;
             }
 
@@ -164,12 +164,9 @@ namespace MBx380.Mask
         private void vmeter1_canvas_Init_PaintSurface(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
             int mid_vm = 25;
-            var info = e.Info;
-            var surface = e.Surface;
-            var canvas = surface.Canvas;
+            var canvas = e.Surface.Canvas;
 
-            int width = info.Width;
-            int height = info.Height;
+            int height = e.Info.Height;
 
             canvas.Clear();
 
@@ -186,12 +183,9 @@ namespace MBx380.Mask
         private void vmeter1_canvas_PaintSurface(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
             int mid_vm = 25;
-            var info = e.Info;
-            var surface = e.Surface;
-            var canvas = surface.Canvas;
+            var canvas = e.Surface.Canvas;
 
-            int width = info.Width;
-            int height = info.Height;
+            int height = e.Info.Height;
 
             canvas.Clear();
 
@@ -276,7 +270,7 @@ namespace MBx380.Mask
                 Lbl_PULSANTE1_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + "1";
                 // The title bytes are fixed-length ASCII padded with NULs. The NULs are removed
                 // before Trim so that padded titles do not carry trailing garbage or blanks.
-                Lbl_PULSANTE1_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen01).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE1_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen01).Replace("\0", "").Trim();
             }
             else
             {
@@ -289,7 +283,7 @@ namespace MBx380.Mask
             {
                 Img_Btn2 = (stato_canale == 26) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE2_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (2).ToString();
-                Lbl_PULSANTE2_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen02).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE2_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen02).Replace("\0", "").Trim();
             }
             else
             {
@@ -301,7 +295,7 @@ namespace MBx380.Mask
             {
                 Img_Btn3 = (stato_canale == 27) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE3_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (3).ToString();
-                Lbl_PULSANTE3_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen03).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE3_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen03).Replace("\0", "").Trim();
             }
             else
             {
@@ -313,7 +307,7 @@ namespace MBx380.Mask
             {
                 Img_Btn4 = (stato_canale == 28) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE4_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (4).ToString();
-                Lbl_PULSANTE4_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen04).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE4_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen04).Replace("\0", "").Trim();
             }
             else
             {
@@ -325,7 +319,7 @@ namespace MBx380.Mask
             {
                 Img_Btn5 = (stato_canale == 29) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE5_1.Text = "" + Configurazione_language.LNG_REC[(int)App.Current.Language] + "1";
-                Lbl_PULSANTE5_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen05).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE5_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen05).Replace("\0", "").Trim();
             }
             else
             {
@@ -337,7 +331,7 @@ namespace MBx380.Mask
             {
                 Img_Btn6 = (stato_canale == 30) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE6_1.Text = "" + Configurazione_language.LNG_REC[(int)App.Current.Language] + "2";
-                Lbl_PULSANTE6_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen06).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE6_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen06).Replace("\0", "").Trim();
             }
             else
             {
@@ -349,7 +343,7 @@ namespace MBx380.Mask
             {
                 Img_Btn7 = (stato_canale == 31) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE7_1.Text = "" + Configurazione_language.LNG_FIB[(int)App.Current.Language] + "1";
-                Lbl_PULSANTE7_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen07).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE7_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen07).Replace("\0", "").Trim();
             }
             else
             {
@@ -361,7 +355,7 @@ namespace MBx380.Mask
             {
                 Img_Btn8 = (stato_canale == 32) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE8_1.Text = "" + Configurazione_language.LNG_FIB[(int)App.Current.Language] + "2";
-                Lbl_PULSANTE8_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen08).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE8_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen08).Replace("\0", "").Trim();
             }
             else
             {
@@ -373,7 +367,7 @@ namespace MBx380.Mask
             {
                 Img_Btn9 = (stato_canale == 33) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
                 Lbl_PULSANTE9_1.Text = "" + Configurazione_language.LNG_LINK[(int)App.Current.Language];
-                Lbl_PULSANTE9_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen09).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE9_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen09).Replace("\0", "").Trim();
             }
             else
             {
