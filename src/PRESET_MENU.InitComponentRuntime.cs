@@ -19,8 +19,7 @@ namespace MBx380
 	{
 		/// <summary>
 		/// Binds the page to its XAML and then fills each named field with the control of the same
-		/// name, so the fields stay null until this runs and no handler or layout code may touch
-		/// them before it.
+		/// name, as the InitializeComponent generated from the XAML does; nothing calls it.
 		/// </summary>
 		void __InitComponentRuntime()
 		{
@@ -145,7 +144,7 @@ namespace MBx380
 			Lbl_Preset35_1 = (global::Xamarin.Forms.Label)this.FindByName("Lbl_Preset35_1");
 			Lbl_Preset35_2 = (global::Xamarin.Forms.Label)this.FindByName("Lbl_Preset35_2");
 			// The escape button sits outside the numbered slots and is looked up after all of
-			// them; its click handler is wired in the XAML or elsewhere in the class, not here.
+			// them; its click handler is wired in the XAML, not here.
 			Btn_ESC = (global::Xamarin.Forms.Button)this.FindByName("Btn_ESC");
 		}
 	}

@@ -213,10 +213,6 @@ namespace MBx380
             await Navigation.PopModalAsync(false);
         }
         
-        /// <summary>
-        /// From here on, the handlers for presets 30 to 35 repeat the same three steps. Only the
-        /// stored number changes, and it must stay within the range 9 to 35 covered by this page.
-        /// </summary>
         async void Btn_Clicked_Preset30(object sender, EventArgs e)
         {
             App.Current.Write_Stato_preset = 30;

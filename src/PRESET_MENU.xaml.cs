@@ -269,8 +269,8 @@ namespace MBx380
 		}
 
 		/// <summary>
-		/// Only presets 1 to 8 have click handlers. Presets 9 to 35 are shown with their state but
-		/// cannot be picked from this page.
+		/// The click handlers of presets 1 to 8; those of presets 9 to 35 are in
+		/// PRESET_MENU.Presets9to35.cs.
 		/// </summary>
 		async void Btn_Clicked_Preset01(object sender, EventArgs e)
 		{

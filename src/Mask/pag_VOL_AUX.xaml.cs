@@ -15,8 +15,7 @@ namespace MBx380.Mask
         #region stato pannello
         /// <summary>
         /// Index into Configurazione_apparecchio.parametri.mixer for the aux channel now shown;
-        /// AUX1..AUX9 map to 16..24. It is never set before a button is pressed, so the +/-
-        /// handlers use index 0 until an aux is chosen.
+        /// AUX1..AUX9 map to 16..24. The page opens on AUX1.
         /// </summary>
         private int stato_canale;
         #endregion

@@ -478,7 +478,7 @@ namespace MBx380.Mask
                 // App.Current.wr_parameter with a command code, the channel and num_filtro = 0,
                 // and the sending code picks it up from there. If a second change comes before
                 // that pickup, it overwrites the first. That is harmless when both change the same
-                // band, because the device reads the current value from parametri.
+                // band, because the value sent is read from parametri when it is sent.
                 App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;

@@ -405,7 +405,8 @@ namespace MBx380.Mask
         {
             
             base.OnAppearing();
-            // The periodic update runs only while this page is visible.
+            // Keeps a meter timer that has not yet ended running; one that ended while the page
+            // was hidden is not started again.
             Enable_timer = true;
   
         }
