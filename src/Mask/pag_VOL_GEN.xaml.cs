@@ -267,7 +267,7 @@ namespace MBx380.Mask
                 // gray. An absent output is gray with empty labels, but its click handler still
                 // selects the channel.
                 Img_Btn1 = (stato_canale == 25) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE1_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + "1";
+                Lbl_PULSANTE1_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "1";
                 // The title bytes are fixed-length ASCII padded with NULs. The NULs are removed
                 // before Trim so that padded titles do not carry trailing garbage or blanks.
                 Lbl_PULSANTE1_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen01).Replace("\0", "").Trim();
@@ -282,7 +282,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_output >= 2)
             {
                 Img_Btn2 = (stato_canale == 26) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE2_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (2).ToString();
+                Lbl_PULSANTE2_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "2";
                 Lbl_PULSANTE2_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen02).Replace("\0", "").Trim();
             }
             else
@@ -294,7 +294,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_output >= 3)
             {
                 Img_Btn3 = (stato_canale == 27) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE3_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (3).ToString();
+                Lbl_PULSANTE3_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "3";
                 Lbl_PULSANTE3_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen03).Replace("\0", "").Trim();
             }
             else
@@ -306,7 +306,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_output >= 4)
             {
                 Img_Btn4 = (stato_canale == 28) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE4_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (4).ToString();
+                Lbl_PULSANTE4_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "4";
                 Lbl_PULSANTE4_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen04).Replace("\0", "").Trim();
             }
             else
@@ -318,7 +318,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_rec >= 1)
             {
                 Img_Btn5 = (stato_canale == 29) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE5_1.Text = "" + Configurazione_language.LNG_REC[(int)App.Current.Language] + "1";
+                Lbl_PULSANTE5_1.Text = Configurazione_language.LNG_REC[(int)App.Current.Language] + "1";
                 Lbl_PULSANTE5_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen05).Replace("\0", "").Trim();
             }
             else
@@ -330,7 +330,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_rec >= 2)
             {
                 Img_Btn6 = (stato_canale == 30) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE6_1.Text = "" + Configurazione_language.LNG_REC[(int)App.Current.Language] + "2";
+                Lbl_PULSANTE6_1.Text = Configurazione_language.LNG_REC[(int)App.Current.Language] + "2";
                 Lbl_PULSANTE6_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen06).Replace("\0", "").Trim();
             }
             else
@@ -342,7 +342,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_fiber >= 1)
             {
                 Img_Btn7 = (stato_canale == 31) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE7_1.Text = "" + Configurazione_language.LNG_FIB[(int)App.Current.Language] + "1";
+                Lbl_PULSANTE7_1.Text = Configurazione_language.LNG_FIB[(int)App.Current.Language] + "1";
                 Lbl_PULSANTE7_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen07).Replace("\0", "").Trim();
             }
             else
@@ -354,7 +354,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_fiber >= 2)
             {
                 Img_Btn8 = (stato_canale == 32) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE8_1.Text = "" + Configurazione_language.LNG_FIB[(int)App.Current.Language] + "2";
+                Lbl_PULSANTE8_1.Text = Configurazione_language.LNG_FIB[(int)App.Current.Language] + "2";
                 Lbl_PULSANTE8_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen08).Replace("\0", "").Trim();
             }
             else
@@ -366,7 +366,7 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.cfg_aux09 == 1)
             {
                 Img_Btn9 = (stato_canale == 33) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE9_1.Text = "" + Configurazione_language.LNG_LINK[(int)App.Current.Language];
+                Lbl_PULSANTE9_1.Text = Configurazione_language.LNG_LINK[(int)App.Current.Language];
                 Lbl_PULSANTE9_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen09).Replace("\0", "").Trim();
             }
             else
