@@ -94,13 +94,13 @@ namespace MBx380.Mask
             InitializeComponent();
             // The layout is shifted 30 units right on iOS only. Android keeps a zero margin, and
             // other platforms keep the XAML margin.
-            switch (Xamarin.Forms.Device.RuntimePlatform)
+            switch (Device.RuntimePlatform)
             {
                 case Device.iOS:
                     absoluteLayout.Margin = new Thickness(30, 0, 0, 0);
                     break;
                 case Device.Android:
-                    absoluteLayout.Margin = new Thickness(00, 0, 0, 00);
+                    absoluteLayout.Margin = new Thickness(0, 0, 0, 0);
                     break;
             }
 
@@ -164,12 +164,9 @@ namespace MBx380.Mask
         private void vmeter1_canvas_Init_PaintSurface(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
             int mid_vm = 25;
-            var info = e.Info;
-            var surface = e.Surface;
-            var canvas = surface.Canvas;
+            var canvas = e.Surface.Canvas;
 
-            int width = info.Width;
-            int height = info.Height;
+            int height = e.Info.Height;
 
             canvas.Clear();
 
@@ -186,12 +183,9 @@ namespace MBx380.Mask
         private void vmeter1_canvas_PaintSurface(object sender, SkiaSharp.Views.Forms.SKPaintSurfaceEventArgs e)
         {
             int mid_vm = 25;
-            var info = e.Info;
-            var surface = e.Surface;
-            var canvas = surface.Canvas;
+            var canvas = e.Surface.Canvas;
 
-            int width = info.Width;
-            int height = info.Height;
+            int height = e.Info.Height;
 
             canvas.Clear();
 
@@ -273,10 +267,10 @@ namespace MBx380.Mask
                 // gray. An absent output is gray with empty labels, but its click handler still
                 // selects the channel.
                 Img_Btn1 = (stato_canale == 25) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE1_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + "1";
+                Lbl_PULSANTE1_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "1";
                 // The title bytes are fixed-length ASCII padded with NULs. The NULs are removed
                 // before Trim so that padded titles do not carry trailing garbage or blanks.
-                Lbl_PULSANTE1_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen01).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE1_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen01).Replace("\0", "").Trim();
             }
             else
             {
@@ -288,8 +282,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_output >= 2)
             {
                 Img_Btn2 = (stato_canale == 26) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE2_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (2).ToString();
-                Lbl_PULSANTE2_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen02).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE2_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "2";
+                Lbl_PULSANTE2_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen02).Replace("\0", "").Trim();
             }
             else
             {
@@ -300,8 +294,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_output >= 3)
             {
                 Img_Btn3 = (stato_canale == 27) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE3_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (3).ToString();
-                Lbl_PULSANTE3_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen03).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE3_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "3";
+                Lbl_PULSANTE3_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen03).Replace("\0", "").Trim();
             }
             else
             {
@@ -312,8 +306,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_output >= 4)
             {
                 Img_Btn4 = (stato_canale == 28) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE4_1.Text = "" + Configurazione_language.LNG_GEN[(int)App.Current.Language] + (4).ToString();
-                Lbl_PULSANTE4_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen04).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE4_1.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language] + "4";
+                Lbl_PULSANTE4_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen04).Replace("\0", "").Trim();
             }
             else
             {
@@ -324,8 +318,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_rec >= 1)
             {
                 Img_Btn5 = (stato_canale == 29) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE5_1.Text = "" + Configurazione_language.LNG_REC[(int)App.Current.Language] + "1";
-                Lbl_PULSANTE5_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen05).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE5_1.Text = Configurazione_language.LNG_REC[(int)App.Current.Language] + "1";
+                Lbl_PULSANTE5_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen05).Replace("\0", "").Trim();
             }
             else
             {
@@ -336,8 +330,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_rec >= 2)
             {
                 Img_Btn6 = (stato_canale == 30) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE6_1.Text = "" + Configurazione_language.LNG_REC[(int)App.Current.Language] + "2";
-                Lbl_PULSANTE6_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen06).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE6_1.Text = Configurazione_language.LNG_REC[(int)App.Current.Language] + "2";
+                Lbl_PULSANTE6_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen06).Replace("\0", "").Trim();
             }
             else
             {
@@ -348,8 +342,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_fiber >= 1)
             {
                 Img_Btn7 = (stato_canale == 31) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE7_1.Text = "" + Configurazione_language.LNG_FIB[(int)App.Current.Language] + "1";
-                Lbl_PULSANTE7_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen07).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE7_1.Text = Configurazione_language.LNG_FIB[(int)App.Current.Language] + "1";
+                Lbl_PULSANTE7_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen07).Replace("\0", "").Trim();
             }
             else
             {
@@ -360,8 +354,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.num_out_fiber >= 2)
             {
                 Img_Btn8 = (stato_canale == 32) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE8_1.Text = "" + Configurazione_language.LNG_FIB[(int)App.Current.Language] + "2";
-                Lbl_PULSANTE8_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen08).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE8_1.Text = Configurazione_language.LNG_FIB[(int)App.Current.Language] + "2";
+                Lbl_PULSANTE8_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen08).Replace("\0", "").Trim();
             }
             else
             {
@@ -372,8 +366,8 @@ namespace MBx380.Mask
             if (Configurazione_apparecchio.configurazione.info_mixer.cfg_aux09 == 1)
             {
                 Img_Btn9 = (stato_canale == 33) ? "PUL_130x75_RED.png" : "PUL_130x75_GRAY.png";
-                Lbl_PULSANTE9_1.Text = "" + Configurazione_language.LNG_LINK[(int)App.Current.Language];
-                Lbl_PULSANTE9_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen09).Replace("\0", "").Trim(); ;
+                Lbl_PULSANTE9_1.Text = Configurazione_language.LNG_LINK[(int)App.Current.Language];
+                Lbl_PULSANTE9_2.Text = Encoding.ASCII.GetString(Configurazione_apparecchio.configurazione.titoli.titolo_gen09).Replace("\0", "").Trim();
             }
             else
             {
@@ -484,8 +478,8 @@ namespace MBx380.Mask
                 // App.Current.wr_parameter with a command code, the channel and num_filtro = 0,
                 // and the sending code picks it up from there. If a second change comes before
                 // that pickup, it overwrites the first. That is harmless when both change the same
-                // band, because the device reads the current value from parametri.
-                App.Current.wr_parameter.comando_mixer = 14;
+                // band, because the value sent is read from parametri when it is sent.
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -497,7 +491,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].bass--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 14;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_BASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -509,7 +503,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midbass++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 13;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDBASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -521,7 +515,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midbass--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 13;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDBASS;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -533,7 +527,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -545,7 +539,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].mid--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 12;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MID;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -557,7 +551,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midtreble++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 11;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDTREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -569,7 +563,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].midtreble--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 11;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_MIDTREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -581,7 +575,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble++;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -593,7 +587,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].treble--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 10;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_TREBLE;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -606,8 +600,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume++;
                 Refresh_scr();
-                // The command code is 4, written as 2 + 2.
-                App.Current.wr_parameter.comando_mixer = 2 + 2;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
@@ -619,7 +612,7 @@ namespace MBx380.Mask
             {
                 Configurazione_apparecchio.parametri.mixer[stato_canale].volume--;
                 Refresh_scr();
-                App.Current.wr_parameter.comando_mixer = 2 + 2;
+                App.Current.wr_parameter.comando_mixer = (byte)Tcp_define.SUB_COMANDI_ETHERNET.SCMD_ETH_VOLUME;
                 App.Current.wr_parameter.local_canale = stato_canale;
                 App.Current.wr_parameter.num_filtro = 0;
             }
