@@ -50,7 +50,7 @@ namespace MBx380
                     var action = await DisplayAlert(Configurazione_lingua.dispositivo_fallito[(int)App.Current.Language], Configurazione_lingua.key_vuoi_uscire[(int)App.Current.Language], Configurazione_lingua.key_ok[(int)App.Current.Language], Configurazione_lingua.key_annulla[(int)App.Current.Language]);
                     if (action)
                     {
-                        System.Diagnostics.Process.GetCurrentProcess().Kill();
+                        Process.GetCurrentProcess().Kill();
                     }
                 });
             });
@@ -72,7 +72,7 @@ namespace MBx380
 
             }
 
-            Title = Configurazione_lingua.titolo_app[(int)App.Current.Language] + "   Rev." + DependencyService.Get<IAppVersionAndBuild>().GetVersionNumber(); ;
+            Title = Configurazione_lingua.titolo_app[(int)App.Current.Language] + "   Rev." + DependencyService.Get<IAppVersionAndBuild>().GetVersionNumber();
             IconImageSource = "Icon.png";
 
             this.lbl_Dispositivi_Associati.Text = Configurazione_lingua.dispositivi_associati[(int)App.Current.Language];
@@ -235,7 +235,7 @@ namespace MBx380
                 if (action)
                 {
 
-                    System.Diagnostics.Process.GetCurrentProcess().Kill();
+                    Process.GetCurrentProcess().Kill();
                 }
             });
 
@@ -360,16 +360,16 @@ namespace MBx380
 
             for (int i = 0; i < App.Current.message_number; i++)
             {
-                if(System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.comando).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim().Contains("OK"))
+                if(Encoding.ASCII.GetString(App.Current.message[i].broadcast.comando).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim().Contains("OK"))
                 {
 
-                    String SimUid_device =  System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.sim_uid).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
-                    String Description_device = System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.description).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
-                    String Code_device = System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.code).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
-                    String Version_device = System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.version).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
-                    String Mac_Address_device= System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.mac).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();                    
-                    String Ip_Address_device = System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.addressIP).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim().Replace(" ","");
-                    String Comando = System.Text.Encoding.ASCII.GetString(App.Current.message[i].broadcast.comando).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
+                    String SimUid_device =  Encoding.ASCII.GetString(App.Current.message[i].broadcast.sim_uid).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
+                    String Description_device = Encoding.ASCII.GetString(App.Current.message[i].broadcast.description).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
+                    String Code_device = Encoding.ASCII.GetString(App.Current.message[i].broadcast.code).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
+                    String Version_device = Encoding.ASCII.GetString(App.Current.message[i].broadcast.version).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
+                    String Mac_Address_device= Encoding.ASCII.GetString(App.Current.message[i].broadcast.mac).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();                    
+                    String Ip_Address_device = Encoding.ASCII.GetString(App.Current.message[i].broadcast.addressIP).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim().Replace(" ","");
+                    String Comando = Encoding.ASCII.GetString(App.Current.message[i].broadcast.comando).Replace(Convert.ToChar(00), Convert.ToChar(32)).Trim();
 
 
                     Console.WriteLine(Description_device);
