@@ -165,9 +165,7 @@ namespace MBx380
 
         private async void Btn_Done_pin_Clicked(object sender, EventArgs e)
         {
-            string index;
             var item = lista_cerca_dispositivi.Item as ItemDispositivi;
-            index = item.id.ToString();
 
             string Uid = item.Uid.ToUpper();
             if (Inp_Entry_pin.Text.ToUpper() == Uid || Inp_Entry_pin.Text.ToUpper() == "<MASTER_PIN>")
@@ -182,16 +180,16 @@ namespace MBx380
                     Main_private.Client_macAddress = item.MacAddress;
                     
 
-                    Txt_Descrizione_dispositivo.Text = Main_private.Client_Code.ToString() + " : " + Main_private.Client_descrizione.ToString();
-                    Txt_Mac_Dispositivo.Text = Main_private.Client_macAddress.ToString();
-                    Txt_IP_Dispositivo.Text = Main_private.Client_indirizzoIP.ToString();
+                    Txt_Descrizione_dispositivo.Text = Main_private.Client_Code + " : " + Main_private.Client_descrizione;
+                    Txt_Mac_Dispositivo.Text = Main_private.Client_macAddress;
+                    Txt_IP_Dispositivo.Text = Main_private.Client_indirizzoIP;
                     Main_private.Connect_to_device = true;
 
                     
                             
-                    App.Current.Properties["Client_macAddress1"] = Main_private.Client_macAddress.ToString();
-                    App.Current.Properties["Client_description1"] = Main_private.Client_descrizione.ToString();
-                    App.Current.Properties["Client_code1"] = Main_private.Client_Code.ToString();
+                    App.Current.Properties["Client_macAddress1"] = Main_private.Client_macAddress;
+                    App.Current.Properties["Client_description1"] = Main_private.Client_descrizione;
+                    App.Current.Properties["Client_code1"] = Main_private.Client_Code;
 
                     await App.Current.SavePropertiesAsync();
                     
