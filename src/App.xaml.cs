@@ -19,8 +19,8 @@ namespace MBx380
         public Udp udp;
         public Tcp tcp;
         public List<ItemDispositivi> dispositivi;
-        public Main_private.WR_PARAMETER wr_parameter;
-        public Main_private.PARAMETRI_DISPLAY parametri_display;
+        public WR_PARAMETER wr_parameter;
+        public PARAMETRI_DISPLAY parametri_display;
 
         public ushort Language { get; set; }
         public string SLanguage { get; set; }
@@ -144,13 +144,13 @@ namespace MBx380
 
         protected override void OnStart()
         {
-            System.Console.WriteLine("OnStart");
+            Console.WriteLine("OnStart");
 
         }
 
         protected override void OnSleep()
         {
-            System.Console.WriteLine("OnSleep");
+            Console.WriteLine("OnSleep");
             // Cleared here so timer work pauses while the app is in the background.
             Current.TimerGenerale = false;
 
