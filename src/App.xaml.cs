@@ -46,7 +46,7 @@ namespace MBx380
 
         public string LocalMessage { get; set; }
         public string LocalComando { get; set; }
-        public int message_number { get; set; }        //l'attuale messaggio che è stato consumato
+        public int message_number { get; set; }        // how many replies are stored in message since the last UDP send
 
         public RxMessage[] message { get; set; }
 
