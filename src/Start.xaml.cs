@@ -64,7 +64,7 @@ namespace MBx380
                                 // OR-ing keeps any error bit already set, so Connect_to_device is
                                 // true only if every step returned NO_ERROR.
                                 errore_load |= App.Current.tcp.Load_information(Main_private.Client_indirizzoIP, true);
-                                Main_private.Connect_to_device = (errore_load == (int)ERROR_DEVICE.NO_ERROR) ? true : false;
+                                Main_private.Connect_to_device = errore_load == (int)ERROR_DEVICE.NO_ERROR;
                                 break;
                             }
 
@@ -101,7 +101,7 @@ namespace MBx380
                             // Setting SearchDevice to -1 is what the constructor's 100 ms timer
                             // uses to leave the loading screen.
                             if (this.numero_trasmissioni == 0)
-                                App.Current.tcp.SearchDevice = -1;
+                                App.Current.tcp.SearchDevice = (int)UDP_READ.NO_OK;
                         }
                     }
                     if (Main_private.Connect_to_device == true)
