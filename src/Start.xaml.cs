@@ -146,7 +146,7 @@ namespace MBx380
                 FontSize = 20,
             };
 
-            ActivityIndicator ar = new ActivityIndicator
+            ActivityIndicator activityIndicator = new ActivityIndicator
             {
                 IsRunning = true,
                 VerticalOptions = LayoutOptions.CenterAndExpand,
@@ -169,7 +169,7 @@ namespace MBx380
                 Children =
                 {
                      msg_main,load
-                     ,ar
+                     ,activityIndicator
                 }
             };
             // Polls loading progress every 100 ms to update the label, and switches page once the
@@ -243,7 +243,7 @@ namespace MBx380
             });
         }
 
-        void bt()
+        void Show_page_after_search()
         {
             if (Main_private.Client_macAddress == "")
             {
