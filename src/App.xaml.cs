@@ -128,7 +128,7 @@ namespace MBx380
             INavigation Nav = Application.Current.MainPage.Navigation;
             // The page on top is captured before the push, since afterwards the top would be the
             // new page; removing it then keeps Back from returning to it.
-            Page C = Nav.NavigationStack.LastOrDefault();
+            Page replaced = Nav.NavigationStack.LastOrDefault();
             // A missing saved key leaves Client_macAddress empty, so a first run or an unconnected
             // device always lands on Setting.
             if ((false == Connect_to_device) || (Client_macAddress == ""))
@@ -136,7 +136,7 @@ namespace MBx380
             else
                 MainPage.Navigation.PushAsync(new Home());
 
-            Nav.RemovePage(C);
+            Nav.RemovePage(replaced);
         }
 
 
