@@ -206,8 +206,8 @@ namespace MBx380
                 }
                 else
                 {
-                    var val = DisplayAlert(Configurazione_lingua.dispositivo_fallito[(int)App.Current.Language], Configurazione_lingua.dispositivo_impossibile_associare[(int)App.Current.Language], Configurazione_lingua.key_ok[(int)App.Current.Language]);
-                    Console.WriteLine("Eliminare dispositivo {0}", val);
+                    var alert = DisplayAlert(Configurazione_lingua.dispositivo_fallito[(int)App.Current.Language], Configurazione_lingua.dispositivo_impossibile_associare[(int)App.Current.Language], Configurazione_lingua.key_ok[(int)App.Current.Language]);
+                    Console.WriteLine("Eliminare dispositivo {0}", alert);
                     
                 }
             }
