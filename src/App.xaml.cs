@@ -19,8 +19,8 @@ namespace MBx380
         public Udp udp;
         public Tcp tcp;
         public List<ItemDispositivi> dispositivi;
-        public Main_private.WR_PARAMETER wr_parameter;
-        public Main_private.PARAMETRI_DISPLAY parametri_display;
+        public WR_PARAMETER wr_parameter;
+        public PARAMETRI_DISPLAY parametri_display;
 
         public ushort Language { get; set; }
         public string SLanguage { get; set; }
@@ -46,7 +46,7 @@ namespace MBx380
 
         public string LocalMessage { get; set; }
         public string LocalComando { get; set; }
-        public int message_number { get; set; }        //l'attuale messaggio che è stato consumato
+        public int message_number { get; set; }        // how many replies are stored in message since the last UDP send
 
         public RxMessage[] message { get; set; }
 
@@ -128,7 +128,7 @@ namespace MBx380
             INavigation Nav = Application.Current.MainPage.Navigation;
             // The page on top is captured before the push, since afterwards the top would be the
             // new page; removing it then keeps Back from returning to it.
-            Page C = Nav.NavigationStack.LastOrDefault();
+            Page replaced = Nav.NavigationStack.LastOrDefault();
             // A missing saved key leaves Client_macAddress empty, so a first run or an unconnected
             // device always lands on Setting.
             if ((false == Connect_to_device) || (Client_macAddress == ""))
@@ -136,7 +136,7 @@ namespace MBx380
             else
                 MainPage.Navigation.PushAsync(new Home());
 
-            Nav.RemovePage(C);
+            Nav.RemovePage(replaced);
         }
 
 
@@ -144,13 +144,13 @@ namespace MBx380
 
         protected override void OnStart()
         {
-            System.Console.WriteLine("OnStart");
+            Console.WriteLine("OnStart");
 
         }
 
         protected override void OnSleep()
         {
-            System.Console.WriteLine("OnSleep");
+            Console.WriteLine("OnSleep");
             // Cleared here so timer work pauses while the app is in the background.
             Current.TimerGenerale = false;
 
