@@ -34,7 +34,7 @@ namespace MBx380
 
         public int DeviceScreen { get; set; }       //Rappresenta la tipologia dello schermo 1=Smartphone 2=altro
 
-        public float DeviceScreenFactory { get; set; }//Rappersenta il fattore di correzione per lo small medium
+        public float DeviceScreenFactor { get; set; }//Rappersenta il fattore di correzione per lo small medium
                                                       //Quesdto perchè io ho disegnato le GUIs su IPhone e IPaad che hanno 2x2 pixel
 
         public int DeviceScreenWidth { get; set; }
@@ -92,8 +92,8 @@ namespace MBx380
             tcp.Initialize();
 
             // Only phones get factor 1.0; tablets and every other idiom get 2.0.
-            if (Device.Idiom == TargetIdiom.Phone) { DeviceScreen = 1; DeviceScreenFactory = 1.0f; }
-            else { DeviceScreen = 2; DeviceScreenFactory = 2.0f; }
+            if (Device.Idiom == TargetIdiom.Phone) { DeviceScreen = 1; DeviceScreenFactor = 1.0f; }
+            else { DeviceScreen = 2; DeviceScreenFactor = 2.0f; }
 
             // These copy the static sizes, which this class never sets; unless they are set before
             // construction, both stay 0.
@@ -174,8 +174,8 @@ namespace MBx380
             //Creo l'oggetto tcp
             tcp.Initialize();
 
-            if (Device.Idiom == TargetIdiom.Phone) { DeviceScreen = 1; DeviceScreenFactory = 1.0f; }
-            else { DeviceScreen = 2; DeviceScreenFactory = 2.0f; }
+            if (Device.Idiom == TargetIdiom.Phone) { DeviceScreen = 1; DeviceScreenFactor = 1.0f; }
+            else { DeviceScreen = 2; DeviceScreenFactor = 2.0f; }
 
 
 

@@ -68,63 +68,63 @@ namespace MBx380
             }
 
             //font size
-            vmeter1_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter2_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter3_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter4_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter5_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter6_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter7_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter8_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter9_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter10_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter11_Lbl.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter12_Lbl.FontSize *= App.Current.DeviceScreenFactory;
+            vmeter1_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter2_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter3_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter4_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter5_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter6_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter7_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter8_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter9_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter10_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter11_Lbl.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter12_Lbl.FontSize *= App.Current.DeviceScreenFactor;
 
-            vmeter1_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter2_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter3_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter4_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter5_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter6_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter7_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter8_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter9_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter10_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter11_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
-            vmeter12_Lbl_txt.FontSize *= App.Current.DeviceScreenFactory;
+            vmeter1_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter2_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter3_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter4_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter5_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter6_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter7_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter8_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter9_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter10_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter11_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
+            vmeter12_Lbl_txt.FontSize *= App.Current.DeviceScreenFactor;
 
-            Lbl_Preset1_1.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset1_2.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset2_1.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset2_2.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset3_1.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset3_2.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset4_1.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset4_2.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset5_1.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset5_2.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset6_1.FontSize *= App.Current.DeviceScreenFactory;
-            Lbl_Preset6_2.FontSize *= App.Current.DeviceScreenFactory;
+            Lbl_Preset1_1.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset1_2.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset2_1.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset2_2.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset3_1.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset3_2.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset4_1.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset4_2.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset5_1.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset5_2.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset6_1.FontSize *= App.Current.DeviceScreenFactor;
+            Lbl_Preset6_2.FontSize *= App.Current.DeviceScreenFactor;
 
 
             Btn_Menu_MIC.Text = Configurazione_language.LNG_MIC[(int)App.Current.Language];
-            Btn_Menu_MIC.FontSize *= App.Current.DeviceScreenFactory;
+            Btn_Menu_MIC.FontSize *= App.Current.DeviceScreenFactor;
 
             Btn_Menu_REC.Text = Configurazione_language.LNG_MENU_REC[(int)App.Current.Language];
-            Btn_Menu_REC.FontSize *= App.Current.DeviceScreenFactory;
+            Btn_Menu_REC.FontSize *= App.Current.DeviceScreenFactor;
 
             Btn_Menu_AUX.Text = Configurazione_language.LNG_AUX[(int)App.Current.Language];
-            Btn_Menu_AUX.FontSize *= App.Current.DeviceScreenFactory;
+            Btn_Menu_AUX.FontSize *= App.Current.DeviceScreenFactor;
 
             Btn_Menu_HOME.Text = Configurazione_language.LNG_HOME[(int)App.Current.Language];
-            Btn_Menu_HOME.FontSize *= App.Current.DeviceScreenFactory;
+            Btn_Menu_HOME.FontSize *= App.Current.DeviceScreenFactor;
 
             Btn_Menu_GEN.Text = Configurazione_language.LNG_GEN[(int)App.Current.Language];
-            Btn_Menu_GEN.FontSize *= App.Current.DeviceScreenFactory;
+            Btn_Menu_GEN.FontSize *= App.Current.DeviceScreenFactor;
 
             Btn_Menu_MENU.Text = Configurazione_language.LNG_MENU[(int)App.Current.Language];
-            Btn_Menu_MENU.FontSize *= App.Current.DeviceScreenFactory;
+            Btn_Menu_MENU.FontSize *= App.Current.DeviceScreenFactor;
 
             // Only nummic values of 6 and 4 change the layout. Any other value leaves the bounds
             // set in the XAML.

@@ -76,45 +76,45 @@ namespace MBx380
             IconImageSource = "Icon.png";
 
             this.lbl_Dispositivi_Associati.Text = Configurazione_lingua.dispositivi_associati[(int)App.Current.Language];
-            lbl_Dispositivi_Associati.FontSize = lbl_Dispositivi_Associati.FontSize * App.Current.DeviceScreenFactory;
+            lbl_Dispositivi_Associati.FontSize = lbl_Dispositivi_Associati.FontSize * App.Current.DeviceScreenFactor;
 
             this.lbl_Descrizione_dispositivo.Text = Configurazione_lingua.descrizione[(int)App.Current.Language];
-            lbl_Descrizione_dispositivo.FontSize = lbl_Descrizione_dispositivo.FontSize * App.Current.DeviceScreenFactory;
+            lbl_Descrizione_dispositivo.FontSize = lbl_Descrizione_dispositivo.FontSize * App.Current.DeviceScreenFactor;
 
             this.Txt_Descrizione_dispositivo.Text = Main_private.Client_Code + " : " + Main_private.Client_descrizione;
-            Txt_Descrizione_dispositivo.FontSize = Txt_Descrizione_dispositivo.FontSize * App.Current.DeviceScreenFactory;
+            Txt_Descrizione_dispositivo.FontSize = Txt_Descrizione_dispositivo.FontSize * App.Current.DeviceScreenFactor;
 
             this.lbl_Mac_dispositivo.Text = Configurazione_lingua.mac_dispositivo[(int)App.Current.Language];
-            lbl_Mac_dispositivo.FontSize = lbl_Mac_dispositivo.FontSize * App.Current.DeviceScreenFactory;
+            lbl_Mac_dispositivo.FontSize = lbl_Mac_dispositivo.FontSize * App.Current.DeviceScreenFactor;
 
             this.Txt_Mac_Dispositivo.Text = Main_private.Client_macAddress;
-            Txt_Mac_Dispositivo.FontSize = Txt_Mac_Dispositivo.FontSize * App.Current.DeviceScreenFactory;
+            Txt_Mac_Dispositivo.FontSize = Txt_Mac_Dispositivo.FontSize * App.Current.DeviceScreenFactor;
 
             this.lbl_IP_dispositivo.Text = Configurazione_lingua.ip_dispositivo[(int)App.Current.Language];
-            lbl_IP_dispositivo.FontSize = lbl_IP_dispositivo.FontSize * App.Current.DeviceScreenFactory;
+            lbl_IP_dispositivo.FontSize = lbl_IP_dispositivo.FontSize * App.Current.DeviceScreenFactor;
 
             this.Txt_IP_Dispositivo.Text = Main_private.Client_indirizzoIP;
-            Txt_IP_Dispositivo.FontSize = Txt_IP_Dispositivo.FontSize * App.Current.DeviceScreenFactory;
+            Txt_IP_Dispositivo.FontSize = Txt_IP_Dispositivo.FontSize * App.Current.DeviceScreenFactor;
                         
             this.btn_Elimina.Text = Configurazione_lingua.elimina_dispositivo[(int)App.Current.Language];
-            btn_Elimina.FontSize = btn_Elimina.FontSize * App.Current.DeviceScreenFactory;
+            btn_Elimina.FontSize = btn_Elimina.FontSize * App.Current.DeviceScreenFactor;
 
             this.lbl_Dispositivi_Disponibili.Text = Configurazione_lingua.dispositivi_disponibili[(int)App.Current.Language];
-            lbl_Dispositivi_Disponibili.FontSize = lbl_Dispositivi_Disponibili.FontSize * App.Current.DeviceScreenFactory;
+            lbl_Dispositivi_Disponibili.FontSize = lbl_Dispositivi_Disponibili.FontSize * App.Current.DeviceScreenFactor;
 
             this.Lbl_Entry_pin.Text = Configurazione_lingua.inserire_pin[(int)App.Current.Language];
-            Lbl_Entry_pin.FontSize = Lbl_Entry_pin.FontSize * App.Current.DeviceScreenFactory;
+            Lbl_Entry_pin.FontSize = Lbl_Entry_pin.FontSize * App.Current.DeviceScreenFactor;
 
             this.Btn_Done_pin.Text = Configurazione_lingua.key_ok[(int)App.Current.Language];
-            Btn_Done_pin.FontSize = Btn_Done_pin.FontSize * App.Current.DeviceScreenFactory;
+            Btn_Done_pin.FontSize = Btn_Done_pin.FontSize * App.Current.DeviceScreenFactor;
 
             this.Btn_cancel_pin.Text = Configurazione_lingua.key_annulla[(int)App.Current.Language];
-            Btn_cancel_pin.FontSize = Btn_cancel_pin.FontSize * App.Current.DeviceScreenFactory;
+            Btn_cancel_pin.FontSize = Btn_cancel_pin.FontSize * App.Current.DeviceScreenFactor;
 
-            lv.RowHeight = (int)(lv.RowHeight * App.Current.DeviceScreenFactory);
+            lv.RowHeight = (int)(lv.RowHeight * App.Current.DeviceScreenFactor);
 
             this.btn_Cerca.Text = Configurazione_lingua.search_dispositivi[(int)App.Current.Language];
-            btn_Cerca.FontSize = btn_Cerca.FontSize * App.Current.DeviceScreenFactory;
+            btn_Cerca.FontSize = btn_Cerca.FontSize * App.Current.DeviceScreenFactor;
 
             //Aggiornamento Liste
             lv.Refreshing += Lv_Refreshing;
@@ -390,10 +390,10 @@ namespace MBx380
                         id = i,
                         Code = Code_device,                     
                         Description = Description_device,
-                        Description_FontSize = (int)(14 * App.Current.DeviceScreenFactory),
+                        Description_FontSize = (int)(14 * App.Current.DeviceScreenFactor),
                         IpAddress = Ip_Address_device,
                         MacAddress = Mac_Address_device,
-                        MacAddress_FontSize = (int)(10 *App.Current.DeviceScreenFactory),
+                        MacAddress_FontSize = (int)(10 *App.Current.DeviceScreenFactor),
                         Uid = Uid_hex,
                         
                     }   ;
@@ -431,10 +431,10 @@ namespace MBx380
                             id = i,
                             Code = App.Current.dispositivi[i].Code,                            
                             Description = App.Current.dispositivi[i].Description,
-                            Description_FontSize = (int)(14 * App.Current.DeviceScreenFactory),
+                            Description_FontSize = (int)(14 * App.Current.DeviceScreenFactor),
                             IpAddress = App.Current.dispositivi[i].IpAddress,
                             MacAddress = App.Current.dispositivi[i].MacAddress,
-                            MacAddress_FontSize = (int)(10 * App.Current.DeviceScreenFactory),                           
+                            MacAddress_FontSize = (int)(10 * App.Current.DeviceScreenFactor),                           
                             Uid = App.Current.dispositivi[i].Uid,
                             Icons = "AUDIO.png",
                         };

@@ -113,26 +113,26 @@ namespace MBx380.Mask
             stato_canale = 25;
             // Each font size is scaled once, in the constructor, by the device screen factor.
             // Scaling it again elsewhere would grow it a second time.
-            Toni_Lbl_txt.FontSize = Toni_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            Toni_Lbl_txt.FontSize = Toni_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
-            Bas_Lbl.FontSize = Bas_Lbl.FontSize * App.Current.DeviceScreenFactory;
-            Bas_Lbl_txt.FontSize = Bas_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            Bas_Lbl.FontSize = Bas_Lbl.FontSize * App.Current.DeviceScreenFactor;
+            Bas_Lbl_txt.FontSize = Bas_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
-            MidBas_Lbl.FontSize = MidBas_Lbl.FontSize * App.Current.DeviceScreenFactory;
-            MidBas_Lbl_txt.FontSize = MidBas_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            MidBas_Lbl.FontSize = MidBas_Lbl.FontSize * App.Current.DeviceScreenFactor;
+            MidBas_Lbl_txt.FontSize = MidBas_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
-            Mid_Lbl.FontSize = Mid_Lbl.FontSize * App.Current.DeviceScreenFactory;
-            Mid_Lbl_txt.FontSize = Mid_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            Mid_Lbl.FontSize = Mid_Lbl.FontSize * App.Current.DeviceScreenFactor;
+            Mid_Lbl_txt.FontSize = Mid_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
-            MidTre_Lbl.FontSize = MidTre_Lbl.FontSize * App.Current.DeviceScreenFactory;
-            MidTre_Lbl_txt.FontSize = MidTre_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            MidTre_Lbl.FontSize = MidTre_Lbl.FontSize * App.Current.DeviceScreenFactor;
+            MidTre_Lbl_txt.FontSize = MidTre_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
-            Tre_Lbl.FontSize = Tre_Lbl.FontSize * App.Current.DeviceScreenFactory;
-            Tre_Lbl_txt.FontSize = Tre_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            Tre_Lbl.FontSize = Tre_Lbl.FontSize * App.Current.DeviceScreenFactor;
+            Tre_Lbl_txt.FontSize = Tre_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
-            Volume_Lbl_txt.FontSize = Volume_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
-            Vol_Lbl.FontSize = Vol_Lbl.FontSize * App.Current.DeviceScreenFactory;
-            Vol_Lbl_txt.FontSize = Vol_Lbl_txt.FontSize * App.Current.DeviceScreenFactory;
+            Volume_Lbl_txt.FontSize = Volume_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
+            Vol_Lbl.FontSize = Vol_Lbl.FontSize * App.Current.DeviceScreenFactor;
+            Vol_Lbl_txt.FontSize = Vol_Lbl_txt.FontSize * App.Current.DeviceScreenFactor;
 
             Refresh_Mask();
             Refresh_scr();
