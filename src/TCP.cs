@@ -140,12 +140,12 @@ namespace MBx380
                     // Packet layout: header, optional payload, and a two-byte CRC sent high byte
                     // first.
                     byte[] txData = new byte[size_buffertx + Marshal.SizeOf(broadcast) + 2];
-                    byte[] test = Encoding.ASCII.GetBytes(Main_private.myIndirizzoIP);
+                    byte[] val = Encoding.ASCII.GetBytes(Main_private.myIndirizzoIP);
                     // Copies the local IP and the password into fixed header arrays; a string
                     // longer than its array makes Array.Copy throw.
-                    Array.Copy(test, broadcast.addressIP, test.Length);
-                    test = Encoding.ASCII.GetBytes(Mypassword);
-                    Array.Copy(test, broadcast.password, test.Length);
+                    Array.Copy(val, broadcast.addressIP, val.Length);
+                    val = Encoding.ASCII.GetBytes(Mypassword);
+                    Array.Copy(val, broadcast.password, val.Length);
                     broadcast.id_apparecchio = 0;
                     broadcast.defrag = 0;
                     broadcast.defrag_lenght = 0;
